@@ -1,0 +1,25 @@
+using Shared.Ui.Enums;
+
+namespace Shared.Ui.Attributes
+{
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = false, Inherited = false)]
+    public sealed class IconAttribute(string unicode) : Attribute
+    {
+        public string Unicode { get; } = unicode;
+
+        public static string GetIconUnicode(FontAwesomeIcon icon)
+        {
+            var fileInfo = icon.GetType().GetMember(icon.ToString());
+
+            if (fileInfo.Length is 0)
+            {
+                return string.Empty;
+            }
+
+            var attributes = fileInfo[0].GetCustomAttributes(typeof(IconAttribute), false);
+            return attributes.Length is 0 
+                ? string.Empty 
+                : ((IconAttribute)attributes[0]).Unicode;
+        }
+    }
+}

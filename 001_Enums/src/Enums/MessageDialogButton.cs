@@ -1,0 +1,10 @@
+namespace Shared.Ui.Enums
+{
+    public enum MessageDialogButton
+    {
+        OK,
+        OKCancel,
+        YesNo,
+        YesNoCancel
+    }
+}

@@ -1,0 +1,12 @@
+namespace Shared.Ui.Enums
+{
+    public enum MessageDialogIcon
+    {
+        None,
+        Information,
+        Question,
+        Warning,
+        Error,
+        Success
+    }
+}

@@ -1,0 +1,11 @@
+namespace Shared.Ui.Enums
+{
+    public enum MessageDialogResult
+    {
+        None,
+        OK,
+        Cancel,
+        Yes,
+        No
+    }
+}

@@ -1,0 +1,59 @@
+using Microsoft.EntityFrameworkCore;
+using Shared.Common.Entities;
+using Shared.Common.Enums;
+
+namespace Shared.Data.Seeds;
+
+internal static class LotTypeSeed
+{
+    public static void Seed(ModelBuilder modelBuilder)
+    {
+        modelBuilder.Entity<LotType>().HasData
+        (
+            new LotType
+            {
+                Id = LotType.RawEggId,
+                Code = "rawegg",
+                Name = "Ovo Fresco",
+                EggProductionSystemRequirement = PropertyRequirement.Required,
+                EggProducerCodeRequirement = PropertyRequirement.Required,
+                LayDateRequirement = PropertyRequirement.Required,
+                ProductionDateRequirement = PropertyRequirement.NotAllowed,
+                BestBeforeDateRequirement = PropertyRequirement.NotAllowed
+            },
+            new LotType
+            {
+                Id = LotType.IndustryEggId,
+                Code = "industry",
+                Name = "Ovo Industria",
+                EggProductionSystemRequirement = PropertyRequirement.Required,
+                EggProducerCodeRequirement = PropertyRequirement.Required,
+                LayDateRequirement = PropertyRequirement.Optional,
+                ProductionDateRequirement = PropertyRequirement.Optional,
+                BestBeforeDateRequirement = PropertyRequirement.NotAllowed
+            },
+            new LotType
+            {
+                Id = LotType.FinishedProductId,
+                Code = "finishedProduct",
+                Name = "Produção",
+                EggProductionSystemRequirement = PropertyRequirement.Required,
+                EggProducerCodeRequirement = PropertyRequirement.Required,
+                LayDateRequirement = PropertyRequirement.NotAllowed,
+                ProductionDateRequirement = PropertyRequirement.Required,
+                BestBeforeDateRequirement = PropertyRequirement.Required
+            },
+            new LotType
+            {
+                Id = LotType.CustomId,
+                Code = "custom",
+                Name = "Personalizado",
+                EggProductionSystemRequirement = PropertyRequirement.NotAllowed,
+                EggProducerCodeRequirement = PropertyRequirement.NotAllowed,
+                LayDateRequirement = PropertyRequirement.NotAllowed,
+                ProductionDateRequirement = PropertyRequirement.NotAllowed,
+                BestBeforeDateRequirement = PropertyRequirement.NotAllowed
+            }
+        );
+    }
+}

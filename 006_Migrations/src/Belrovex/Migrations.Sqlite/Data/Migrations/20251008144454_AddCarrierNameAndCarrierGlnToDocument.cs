@@ -1,0 +1,14 @@
+#nullable disable
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20251008144454_AddCarrierNameAndCarrierGlnToDocument")]
+    public partial class AddCarrierNameAndCarrierGlnToDocument : Migration
+    {
+    }
+}

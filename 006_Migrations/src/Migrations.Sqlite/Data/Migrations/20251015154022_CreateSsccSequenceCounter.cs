@@ -1,0 +1,9 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations;
+
+public partial class CreateSsccSequenceCounter : Migration
+{
+}

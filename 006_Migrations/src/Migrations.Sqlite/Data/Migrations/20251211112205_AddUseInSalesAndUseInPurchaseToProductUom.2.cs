@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    public partial class AddUseInSalesAndUseInPurchaseToProductUom : Migration
+    {
+    }
+}

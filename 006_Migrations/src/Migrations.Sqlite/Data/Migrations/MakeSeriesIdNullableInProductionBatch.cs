@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Migrations.Sqlite.Data.Migrations;
+
+public partial class MakeSeriesIdNullableInProductionBatch : Migration
+{
+    public MakeSeriesIdNullableInProductionBatch()
+    {
+    }
+}

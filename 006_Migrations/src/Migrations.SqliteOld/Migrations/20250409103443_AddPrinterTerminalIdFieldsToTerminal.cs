@@ -1,0 +1,16 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250409103443_AddPrinterTerminalIdFieldsToTerminal")]
+    public partial class AddPrinterTerminalIdFieldsToTerminal : Migration
+    {
+    }
+}

@@ -1,0 +1,50 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations;
+
+[DbContext(typeof(AppDbContext))]
+[Migration("20260326172058_AddUOMToMainNumeratorAndDenominatorToDocumentLineAllocation")]
+public partial class AddUOMToMainNumeratorAndDenominatorToDocumentLineAllocation : Migration
+{
+    /// <inheritdoc />
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.AddColumn<long>(
+            name: "UOMToMainDenominator",
+            table: "DocumentLineAllocations",
+            type: "INTEGER",
+            nullable: false,
+            defaultValue: 0L);
+
+        migrationBuilder.AddColumn<long>(
+            name: "UOMToMainNumerator",
+            table: "DocumentLineAllocations",
+            type: "INTEGER",
+            nullable: false,
+            defaultValue: 0L);
+
+        migrationBuilder.Sql(@"
+                UPDATE DocumentLineAllocations
+                SET
+                    UOMToMainNumerator = CASE WHEN UOMTOMainFactor > 1 THEN UOMTOMainFactor else 1 END,
+                    UOMToMainDenominator = CASE WHEN UOMTOMainFactor < 1 THEN ROUND(1 / UOMTOMainFactor,0) else 1 END
+            ");
+    }
+
+    /// <inheritdoc />
+    protected override void Down(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.DropColumn(
+            name: "UOMToMainDenominator",
+            table: "DocumentLineAllocations");
+
+        migrationBuilder.DropColumn(
+            name: "UOMToMainNumerator",
+            table: "DocumentLineAllocations");
+    }
+}

@@ -1,0 +1,14 @@
+#nullable disable
+
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations;
+
+[DbContext(typeof(AppDbContext))]
+[Migration("20250707150633_MakeproductionRunIdRequiredInProductionRunProduct")]
+public partial class MakeproductionRunIdRequiredInProductionRunProduct : Migration;

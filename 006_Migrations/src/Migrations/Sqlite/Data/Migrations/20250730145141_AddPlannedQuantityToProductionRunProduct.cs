@@ -1,0 +1,17 @@
+#pragma warning disable CA1814 // Use jagged arrays
+
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250730145141_AddPlannedQuantityToProductionRunProduct")]
+    public partial class AddPlannedQuantityToProductionRunProduct : Migration
+    {
+    }
+}

@@ -1,0 +1,17 @@
+#nullable disable
+
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    /// <inheritdoc />
+    public partial class CreateEggGraderEquipmentConsumable : Migration
+    {
+        public CreateEggGraderEquipmentConsumable() : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    /// <inheritdoc />
+    public partial class RemoveProductionBatchFieldsFromProductionRun : Migration
+    {
+        public RemoveProductionBatchFieldsFromProductionRun()
+        {
+        }
+    }
+}

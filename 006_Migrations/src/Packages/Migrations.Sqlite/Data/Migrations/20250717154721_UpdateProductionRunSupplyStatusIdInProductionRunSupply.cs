@@ -1,0 +1,15 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250717154721_UpdateProductionRunSupplyStatusIdInProductionRunSupply")]
+    public partial class UpdateProductionRunSupplyStatusIdInProductionRunSupply : Migration
+    {
+    }
+}

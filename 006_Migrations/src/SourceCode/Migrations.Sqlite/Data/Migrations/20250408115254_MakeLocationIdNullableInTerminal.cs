@@ -1,0 +1,10 @@
+#nullable disable
+
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Migrations.Sqlite.Data.Migrations;
+
+/// <inheritdoc />
+public partial class MakeLocationIdNullableInTerminal : Migration
+{
+}

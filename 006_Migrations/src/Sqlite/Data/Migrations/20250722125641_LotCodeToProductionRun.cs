@@ -1,0 +1,6 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+#nullable disable
+namespace Migrations.Sqlite.Data.Migrations;
+
+public partial class LotCodeToProductionRun : Migration {
+}

@@ -1,0 +1,15 @@
+namespace Migrations.Sqlite.Data.Migrations
+{
+    using Microsoft.EntityFrameworkCore;
+    using Microsoft.EntityFrameworkCore.Infrastructure;
+    using Microsoft.EntityFrameworkCore.Metadata;
+    using Microsoft.EntityFrameworkCore.Migrations;
+    using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+    using Shared.Data.DbContexts;
+
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260324131244_AddUnitsPerPackageToDocumentLineAllocation")]
+    public partial class AddUnitsPerPackageToDocumentLineAllocation : Migration
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations;
+
+/// <inheritdoc />
+[DbContext(typeof(AppDbContext))]
+[Migration("20251020104659_AddDestinationLocationIdAndDateToSequenceCounter")]
+public partial class AddDestinationLocationIdAndDateToSequenceCounter : Migration {
+}

@@ -1,0 +1,16 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Shared.Data.Databases;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20251127051248_AddEggSizeIdToDocumentLineAllocation")]
+    public partial class AddEggSizeIdToDocumentLineAllocation : Migration
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20251009161518_AddCanBePurchasedAndCanBeSoldToProduct")]
+    public partial class AddCanBePurchasedAndCanBeSoldToProduct : Migration
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    /// <inheritdoc />
+    public partial class RemoveSSCCFromDocumentLine : Migration
+    {
+        public RemoveSSCCFromDocumentLine()
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250717155111_MakeProductionRunSupplyStatusIdRequiredInProductionRunSupply")]
+    /// <inheritdoc />
+    public partial class MakeProductionRunSupplyStatusIdRequiredInProductionRunSupply : Migration
+    {
+    }
+}

@@ -1,0 +1,205 @@
+using System;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260323171147_AddMainUOMFieldsToDocumentLineAllocation")]
+    public partial class AddMainUOMFieldsToDocumentLineAllocation : Migration
+    {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropForeignKey(
+                name: "FK_DocumentLineAllocations_UOM_UOMId",
+                table: "DocumentLineAllocations");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_PackagingMaterialAllocations_UOM_UOMId",
+                table: "PackagingMaterialAllocations");
+
+            migrationBuilder.AddColumn<Guid>(
+                name: "MainUOMId",
+                table: "PackagingMaterialAllocations",
+                type: "uniqueidentifier",
+                nullable: true);
+
+            migrationBuilder.AddColumn<decimal>(
+                name: "MainUOMQuantity",
+                table: "PackagingMaterialAllocations",
+                type: "NUMERIC(18,6)",
+                precision: 18,
+                scale: 6,
+                nullable: false,
+                defaultValue: 0m);
+
+            migrationBuilder.AddColumn<decimal>(
+                name: "UOMToMainFactor",
+                table: "PackagingMaterialAllocations",
+                type: "NUMERIC(18,6)",
+                precision: 18,
+                scale: 6,
+                nullable: false,
+                defaultValue: 0m);
+
+            migrationBuilder.AddColumn<Guid>(
+                name: "MainUOMId",
+                table: "DocumentLineAllocations",
+                type: "uniqueidentifier",
+                nullable: true);
+
+            migrationBuilder.AddColumn<decimal>(
+                name: "MainUOMQuantity",
+                table: "DocumentLineAllocations",
+                type: "NUMERIC(18,6)",
+                precision: 18,
+                scale: 6,
+                nullable: false,
+                defaultValue: 0m);
+
+            migrationBuilder.AddColumn<decimal>(
+                name: "UOMToMainFactor",
+                table: "DocumentLineAllocations",
+                type: "NUMERIC(18,6)",
+                precision: 18,
+                scale: 6,
+                nullable: false,
+                defaultValue: 0m);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_PackagingMaterialAllocations_MainUOMId",
+                table: "PackagingMaterialAllocations",
+                column: "MainUOMId");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_DocumentLineAllocations_MainUOMId",
+                table: "DocumentLineAllocations",
+                column: "MainUOMId");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_DocumentLineAllocations_UOM_MainUOMId",
+                table: "DocumentLineAllocations",
+                column: "MainUOMId",
+                principalTable: "UOM",
+                principalColumn: "Id");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_DocumentLineAllocations_UOM_UOMId",
+                table: "DocumentLineAllocations",
+                column: "UOMId",
+                principalTable: "UOM",
+                principalColumn: "Id");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_PackagingMaterialAllocations_UOM_MainUOMId",
+                table: "PackagingMaterialAllocations",
+                column: "MainUOMId",
+                principalTable: "UOM",
+                principalColumn: "Id");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_PackagingMaterialAllocations_UOM_UOMId",
+                table: "PackagingMaterialAllocations",
+                column: "UOMId",
+                principalTable: "UOM",
+                principalColumn: "Id");
+
+            migrationBuilder.Sql(@"
+                UPDATE DocumentLineAllocations
+                SET
+                    MainUOMId = (
+                        SELECT p.UOMId
+                        FROM Products AS p
+                        WHERE p.Id = DocumentLineAllocations.ProductId
+                    ),
+                    MainUOMQuantity = Quantity * UOMFactor / COALESCE((
+                        SELECT u.Factor
+                        FROM Products AS p
+                        JOIN UOM AS u
+                          ON u.Id = p.UOMId
+                        WHERE p.Id = DocumentLineAllocations.ProductId
+                    ), 1),
+                    UOMToMainFactor = COALESCE((
+                        SELECT pu.ToBaseFactor
+                        FROM ProductUoms AS pu
+                        WHERE pu.IsDeleted = 0
+                        AND pu.ProductId = DocumentLineAllocations.ProductId
+                        AND pu.UOMId = DocumentLineAllocations.UOMId
+                    ), 1)
+            ");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropForeignKey(
+                name: "FK_DocumentLineAllocations_UOM_MainUOMId",
+                table: "DocumentLineAllocations");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_DocumentLineAllocations_UOM_UOMId",
+                table: "DocumentLineAllocations");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_PackagingMaterialAllocations_UOM_MainUOMId",
+                table: "PackagingMaterialAllocations");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_PackagingMaterialAllocations_UOM_UOMId",
+                table: "PackagingMaterialAllocations");
+
+            migrationBuilder.DropIndex(
+                name: "IX_PackagingMaterialAllocations_MainUOMId",
+                table: "PackagingMaterialAllocations");
+
+            migrationBuilder.DropIndex(
+                name: "IX_DocumentLineAllocations_MainUOMId",
+                table: "DocumentLineAllocations");
+
+            migrationBuilder.DropColumn(
+                name: "MainUOMId",
+                table: "PackagingMaterialAllocations");
+
+            migrationBuilder.DropColumn(
+                name: "MainUOMQuantity",
+                table: "PackagingMaterialAllocations");
+
+            migrationBuilder.DropColumn(
+                name: "UOMToMainFactor",
+                table: "PackagingMaterialAllocations");
+
+            migrationBuilder.DropColumn(
+                name: "MainUOMId",
+                table: "DocumentLineAllocations");
+
+            migrationBuilder.DropColumn(
+                name: "MainUOMQuantity",
+                table: "DocumentLineAllocations");
+
+            migrationBuilder.DropColumn(
+                name: "UOMToMainFactor",
+                table: "DocumentLineAllocations");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_DocumentLineAllocations_UOM_UOMId",
+                table: "DocumentLineAllocations",
+                column: "UOMId",
+                principalTable: "UOM",
+                principalColumn: "Id",
+                onDelete: ReferentialAction.Cascade);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_PackagingMaterialAllocations_UOM_UOMId",
+                table: "PackagingMaterialAllocations",
+                column: "UOMId",
+                principalTable: "UOM",
+                principalColumn: "Id",
+                onDelete: ReferentialAction.Cascade);
+        }
+    }
+}

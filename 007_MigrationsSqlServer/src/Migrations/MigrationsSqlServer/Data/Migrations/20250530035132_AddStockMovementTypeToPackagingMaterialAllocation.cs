@@ -1,0 +1,8 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Migrations.SqlServer.Data.Migrations;
+
+/// <inheritdoc />
+public partial class AddStockMovementTypeToPackagingMaterialAllocation : Migration
+{
+}

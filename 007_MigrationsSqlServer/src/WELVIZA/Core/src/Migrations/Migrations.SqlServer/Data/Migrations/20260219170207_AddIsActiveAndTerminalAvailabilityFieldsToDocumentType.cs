@@ -1,0 +1,14 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.SqlServer.Data.Migrations;
+
+/// <inheritdoc />
+[DbContext(typeof(AppDbContext))]
+[Migration("20260219170207_AddIsActiveAndTerminalAvailabilityFieldsToDocumentType")]
+public partial class AddIsActiveAndTerminalAvailabilityFieldsToDocumentType : Migration
+{
+}

@@ -1,0 +1,6 @@
+using Shared.Common.Entities;
+
+namespace Shared.Interfaces
+{
+    public sealed record AuthLoginResult(User User, string Token);
+}

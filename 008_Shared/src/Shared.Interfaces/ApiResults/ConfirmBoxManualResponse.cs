@@ -1,0 +1,4 @@
+namespace Shared.Interfaces
+{
+    public record ConfirmBoxManualResponse(Guid ProductionRunId, string BoxCode);
+}

@@ -1,0 +1,4 @@
+namespace Shared.Interfaces
+{
+    public record PreprintBoxesResponse(Guid ProductionRunId, List<string> BoxCodes);
+}

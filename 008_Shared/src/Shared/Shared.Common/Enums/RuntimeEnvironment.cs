@@ -1,0 +1,7 @@
+namespace Shared.Common.Enums;
+
+public enum RuntimeEnvironment
+{
+    Development = 0,
+    Production = 1
+}

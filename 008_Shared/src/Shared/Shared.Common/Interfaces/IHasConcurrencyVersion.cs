@@ -1,0 +1,6 @@
+namespace Shared.Common.Interfaces;
+
+public interface IHasConcurrencyVersion
+{
+    int ConcurrencyVersion { get; set; }
+}

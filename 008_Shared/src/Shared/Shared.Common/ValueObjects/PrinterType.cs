@@ -1,0 +1,7 @@
+namespace Shared.Common.ValueObjects;
+
+public enum PrinterType
+{
+    Local = 0,
+    Remote = 1
+}

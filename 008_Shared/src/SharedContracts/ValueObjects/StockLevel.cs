@@ -1,0 +1,14 @@
+using Shared.Common.Entities;
+
+namespace Shared.Common.ValueObjects;
+
+public sealed record StockLevel(
+    Product Product,
+    ProductPackaging? ProductPackaging,
+    Location Location,
+    HandlingUnit? HandlingUnit,
+    Lot? Lot,
+    UOM UOM,
+    decimal Quantity,
+    decimal Available
+);
