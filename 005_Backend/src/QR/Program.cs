@@ -1,5 +1,12 @@
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Migrations.Sqlite.Data;
+using Migrations.SqlServer.Data;
 using Shared.Common;
 using Shared.Common.Enums;
+using Shared.Data.DbContexts;
+using Shared.Data.Managers;
 using Shared.Interfaces;
 using Shared.Services;
 
@@ -15,9 +22,37 @@ var appHelperService = new AppHelperService(ApplicationType.Server, isInstalled:
 var builder = WebApplication.CreateBuilder(args);
 builder.Logging.ClearProviders().AddConsole();
 builder.Services.AddSingleton<IAppHelperService>(appHelperService);
+builder.Services.AddDbContext<AppDbContext>((services, options) =>
+{
+    var configuration = services.GetRequiredService<IConfiguration>();
+    if (configuration["Database:Provider"] == "SqlServer")
+    {
+        options.UseSqlServer(configuration.GetConnectionString("SqlServer"), sql => sql.MigrationsAssembly("Migrations.SqlServer"))
+            .ReplaceService<IMigrationsSqlGenerator, ModelFreeSqlServerMigrationsSqlGenerator>();
+    }
+    else
+    {
+        // A relative SQLite file lives in the application's data directory.
+        var sqlite = new SqliteConnectionStringBuilder(configuration.GetConnectionString("Sqlite"));
+        sqlite.DataSource = Path.Combine(appHelperService.PermanentDataDirectory, sqlite.DataSource);
+        options.UseSqlite(sqlite.ToString(), sql => sql.MigrationsAssembly("Migrations.Sqlite"))
+            .ReplaceService<IMigrationsSqlGenerator, ModelFreeSqliteMigrationsSqlGenerator>();
+    }
+});
 
 var app = builder.Build();
+Program.MigrateDatabase(app.Services);
 app.Run();
 return 0;
 
-public partial class Program;
+public partial class Program
+{
+    /// <summary>Brings the database up to date with the migrations of its provider.</summary>
+    public static void MigrateDatabase(IServiceProvider services)
+    {
+        using var scope = services.CreateScope();
+        var db = scope.ServiceProvider.GetRequiredService<AppDbContext>();
+        SqlKataManager.Use(db);
+        db.Database.Migrate();
+    }
+}

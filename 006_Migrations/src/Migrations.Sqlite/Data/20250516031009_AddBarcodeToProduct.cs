@@ -12,5 +12,10 @@ namespace Migrations.Sqlite.Data.Migrations
     /// <inheritdoc />
     public partial class AddBarcodeToProduct : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(name: "Barcode", table: "Products", nullable: true);
+        }
     }
 }

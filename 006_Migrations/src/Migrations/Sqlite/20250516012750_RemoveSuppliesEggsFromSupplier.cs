@@ -11,5 +11,10 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250516012750_RemoveSuppliesEggsFromSupplier")]
     public partial class RemoveSuppliesEggsFromSupplier : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(name: "SuppliesEggs", table: "Suppliers");
+        }
     }
 }

@@ -11,6 +11,11 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250707162749_MakeEggSourceTypeCodeNullableAndStringInProductionRunSupply")]
     public partial class MakeEggSourceTypeCodeNullableAndStringInProductionRunSupply : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<string>(name: "EggSourceTypeCode", table: "ProductionRunSupplies", nullable: true, oldClrType: typeof(int));
+        }
         
     }
 }

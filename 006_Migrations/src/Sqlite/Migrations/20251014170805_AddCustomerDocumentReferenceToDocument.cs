@@ -12,5 +12,10 @@ namespace Migrations.Sqlite.Data.Migrations;
 [Migration("20251014170805_AddCustomerDocumentReferenceToDocument")]
 public partial class AddCustomerDocumentReferenceToDocument : Migration
 {
+    /// <inheritdoc />
+    protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.AddColumn<string>(name: "CustomerDocumentReference", table: "Documents", nullable: true);
+    }
 
 }

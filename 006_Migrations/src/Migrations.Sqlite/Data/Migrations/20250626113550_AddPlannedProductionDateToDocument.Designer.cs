@@ -11,5 +11,10 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250626113550_AddPlannedProductionDateToDocument")]
     public partial class AddPlannedProductionDateToDocument : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<DateTime>(name: "PlannedProductionDate", table: "Documents", nullable: true);
+        }
     }
 }

@@ -11,4 +11,10 @@ namespace Migrations.Sqlite.Data.Migrations;
 [Migration("20250903170644_RemoveProductCategory")]
 public partial class RemoveProductCategory : Microsoft.EntityFrameworkCore.Migrations.Migration
 {
+    /// <inheritdoc />
+    protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.DropColumn(name: "ProductCategoryId", table: "Products");
+        migrationBuilder.DropTable(name: "ProductCategories");
+    }
 }

@@ -14,5 +14,31 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250801110806_CreateDocumentStatusChange")]
     public partial class CreateDocumentStatusChange : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.CreateTable(name: "DocumentStatusChanges", columns: table => new
+                {
+                    Id = table.Column<Guid>(nullable: false),
+                    DocumentId = table.Column<Guid>(nullable: false),
+                    OldDocumentStatusId = table.Column<Guid>(nullable: true),
+                    NewDocumentStatusId = table.Column<Guid>(nullable: true),
+                    ChangedAt = table.Column<DateTime>(nullable: false),
+                    ChangedByUserId = table.Column<Guid>(nullable: true),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    CreatedByUserId = table.Column<Guid>(nullable: true),
+                    UpdatedAt = table.Column<DateTime>(nullable: false),
+                    UpdatedByUserId = table.Column<Guid>(nullable: true),
+                    IsDeleted = table.Column<bool>(nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_DocumentStatusChanges", x => x.Id);
+                    table.ForeignKey(name: "FK_DocumentStatusChanges_Documents_DocumentId", column: x => x.DocumentId, principalTable: "Documents", principalColumn: "Id");
+                    table.ForeignKey(name: "FK_DocumentStatusChanges_DocumentStatuses_NewDocumentStatusId", column: x => x.NewDocumentStatusId, principalTable: "DocumentStatuses", principalColumn: "Id");
+                });
+            migrationBuilder.CreateIndex(name: "IX_DocumentStatusChanges_DocumentId", table: "DocumentStatusChanges", column: "DocumentId");
+            migrationBuilder.CreateIndex(name: "IX_DocumentStatusChanges_NewDocumentStatusId", table: "DocumentStatusChanges", column: "NewDocumentStatusId");
+        }
     }
 }

@@ -26,6 +26,9 @@ namespace Migrations.Sqlite.Data.Migrations
                 name: "ProductPackagingType",
                 newName: "ProductPackagingTypes");
 
+            migrationBuilder.RenameColumn(name: "DeletedAt", table: "ProductPackagingTypes", newName: "IsDeleted");
+            migrationBuilder.AddColumn<double>(name: "Quantity", table: "ProductPackagingTypes", type: "REAL", nullable: false, defaultValue: 0.0);
+
             migrationBuilder.AlterColumn<decimal>(
                 name: "Quantity",
                 table: "ProductPackagingTypes",

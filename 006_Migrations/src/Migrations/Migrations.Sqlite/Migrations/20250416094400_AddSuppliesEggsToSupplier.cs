@@ -11,5 +11,11 @@ using Shared.Models.Entity.BaseEntity;
 
 [DbContext(typeof(AppDbContext))]
 [Migration("20250416094400_AddSuppliesEggsToSupplier")]
-public partial class AddSuppliesEggsToSupplier : Migration {
+public partial class AddSuppliesEggsToSupplier : Migration
+{
+    /// <inheritdoc />
+    protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.AddColumn<bool>(name: "SuppliesEggs", table: "Suppliers", nullable: false, defaultValue: false);
+    }
 }

@@ -11,4 +11,11 @@ namespace Migrations.Sqlite.Data.Migrations;
 
 [DbContext(typeof(AppDbContext))]
 [Migration("20250707150633_MakeproductionRunIdRequiredInProductionRunProduct")]
-public partial class MakeproductionRunIdRequiredInProductionRunProduct : Migration;
+public partial class MakeproductionRunIdRequiredInProductionRunProduct : Migration
+{
+    /// <inheritdoc />
+    protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.AlterColumn<Guid>(name: "ProductionRunId", table: "ProductionRunProducts", nullable: false, oldClrType: typeof(Guid), oldNullable: true);
+    }
+}

@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Shared.Data.DbContexts;
 using Shared.Data.Managers;
+using SqlKata.Execution;
 
 #nullable disable
 
@@ -16,12 +17,13 @@ namespace Migrations.SqlServer.Data.Migrations
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             var q = SqlKataManager.GetQueryFactory();
+            if (q == null) return; // EF only writes a script: there is no database to read the drivers from
             var t = SqlKataManager.GetTransaction();
             var drivers = q.Query("Drivers").OrderBy("Name").Get(t);
             var index = 1;
             foreach (var item in drivers)
             {
-                q.Query("Drivers").Where("Id", item.Id).Update(new
+                q.Query("Drivers").Where("Id", (object)item.Id).Update(new
                 {
                     Code = index.ToString()
                 }, t);

@@ -9,5 +9,29 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20260206122928_CreateProductionRunBox")]
     public partial class CreateProductionRunBox : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.CreateTable(name: "ProductionRunBoxes", columns: table => new
+                {
+                    Id = table.Column<Guid>(nullable: false),
+                    ProductionRunProductBatchId = table.Column<Guid>(nullable: false),
+                    BoxCode = table.Column<string>(nullable: true),
+                    IsManual = table.Column<bool>(nullable: false),
+                    IsConfirmed = table.Column<bool>(nullable: false),
+                    LabeledAt = table.Column<DateTime>(nullable: true),
+                    CreatedAt = table.Column<DateTime>(nullable: false),
+                    CreatedByUserId = table.Column<Guid>(nullable: true),
+                    UpdatedAt = table.Column<DateTime>(nullable: false),
+                    UpdatedByUserId = table.Column<Guid>(nullable: true),
+                    IsDeleted = table.Column<bool>(nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_ProductionRunBoxes", x => x.Id);
+                    table.ForeignKey(name: "FK_ProductionRunBoxes_ProductionRunProductBatches_ProductionRunProductBatchId", column: x => x.ProductionRunProductBatchId, principalTable: "ProductionRunProductBatches", principalColumn: "Id");
+                });
+            migrationBuilder.CreateIndex(name: "IX_ProductionRunBoxes_ProductionRunProductBatchId", table: "ProductionRunBoxes", column: "ProductionRunProductBatchId");
+        }
     }
 }

@@ -14,12 +14,12 @@ namespace Migrations.SqlServer.Data.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            migrationBuilder.Sql(@"
-update d set LocationProduct_MoveStockIn = 'InProgress'
-from DocumentTypeDocumentStatusMapping d left outer join DocumentStautsMapping dsm
-on d.DocumentStatusMapping_Id = dsm.Id
-where dsm.CurrentStatus = 'InProgress' and d.DocumentType_Id = 22
-");
+            migrationBuilder.UpdateData(
+                table: "DocumentTypeDocumentStatusMappings",
+                keyColumn: "Id",
+                keyValue: new Guid("21f5c8c1-bdf1-4669-9b86-a77fcbdad9d9"),
+                columns: ["MovesStockIn", "MovesStockOut"],
+                values: new object[] { true, true });
         }
 
         /// <inheritdoc />

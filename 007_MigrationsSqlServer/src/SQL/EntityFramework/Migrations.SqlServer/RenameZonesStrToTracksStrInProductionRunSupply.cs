@@ -9,5 +9,10 @@ namespace Migrations.SqlServer.Data.Migrations
     [Migration("20260119172203_RenameZonesStrToTracksStrInProductionRunSupply")]
     public partial class RenameZonesStrToTracksStrInProductionRunSupply : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(name: "ZonesStr", table: "ProductionRunSupplies", newName: "TracksStr");
+        }
     }
 }

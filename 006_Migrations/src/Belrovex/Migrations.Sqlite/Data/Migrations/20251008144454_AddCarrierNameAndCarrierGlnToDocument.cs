@@ -10,5 +10,11 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20251008144454_AddCarrierNameAndCarrierGlnToDocument")]
     public partial class AddCarrierNameAndCarrierGlnToDocument : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(name: "CarrierName", table: "Documents", nullable: true);
+            migrationBuilder.AddColumn<string>(name: "CarrierGln", table: "Documents", nullable: true);
+        }
     }
 }

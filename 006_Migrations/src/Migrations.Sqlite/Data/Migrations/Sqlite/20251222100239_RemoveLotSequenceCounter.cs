@@ -11,5 +11,10 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20251222100239_RemoveLotSequenceCounter")]
     public partial class RemoveLotSequenceCounter : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(name: "LotSequenceCounters");
+        }
     }
 }

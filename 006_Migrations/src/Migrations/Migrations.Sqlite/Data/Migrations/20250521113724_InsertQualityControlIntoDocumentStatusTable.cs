@@ -5,7 +5,14 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.Sqlite.Data.Migrations;
 
 /// <inheritdoc />
+[Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
+[Microsoft.EntityFrameworkCore.Migrations.Migration("20250521113724_InsertQualityControlIntoDocumentStatusTable")]
 public partial class InsertQualityControlIntoDocumentStatusTable : Migration
 {
+    /// <inheritdoc />
+    protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.InsertData(table: "DocumentStatuses", columns: ["Id", "Code", "Description", "CreatedAt", "UpdatedAt", "IsDeleted"], values: [new Guid("df32f3cb-add2-43f0-9196-f2e8e098721d"), "quality_control", "Controlo de Qualidade", DateTime.MinValue, DateTime.MinValue, false]);
+    }
 
 }

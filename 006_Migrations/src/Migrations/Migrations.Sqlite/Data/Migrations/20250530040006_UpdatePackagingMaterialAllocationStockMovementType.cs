@@ -11,6 +11,12 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250530040006_UpdatePackagingMaterialAllocationStockMovementType")]
     public partial class UpdatePackagingMaterialAllocationStockMovementType : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.Sql("UPDATE PackagingMaterialAllocations SET StockMovementType = 'usePackaging' WHERE StockMovementType IS NULL OR StockMovementType = '';");
+        }
+
         public UpdatePackagingMaterialAllocationStockMovementType()
         {
         }

@@ -19,31 +19,24 @@ namespace Migrations.Sqlite.Data.Migrations
                 name: "ProductionRunSupplyStatuses",
                 columns: table => new
                 {
-                    Id = table.Column<int>(type: "INTEGER", nullable: false)
-                        .Annotation("Sqlite:Autoincrement", true),
-                    ProductionRunPlanId = table.Column<int>(type: "INTEGER", nullable: false),
-                    SupplyForecastStatus = table.Column<int>(type: "INTEGER", maxLength: 50, nullable: false),
-                    SupplyForecastCheckedAt = table.Column<DateTime>(type: "TEXT", nullable: true),
-                    SupplyForecastInsufficientProducts = table.Column<string>(type: "TEXT", nullable: true),
-                    SupplyForecastProductIds = table.Column<string>(type: "TEXT", nullable: true),
-                    SupplyCalculationKey = table.Column<string>(type: "TEXT", maxLength: 32, nullable: true),
-                    SupplyForecastInputHash = table.Column<string>(type: "TEXT", maxLength: 64, nullable: true)
+                    Id = table.Column<Guid>(type: "TEXT", nullable: false),
+                    Code = table.Column<string>(type: "TEXT", nullable: false),
+                    Name = table.Column<string>(type: "TEXT", nullable: false),
+                    CreatedAt = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    CreatedByUserId = table.Column<Guid>(type: "TEXT", nullable: true),
+                    UpdatedAt = table.Column<DateTime>(type: "TEXT", nullable: false),
+                    UpdatedByUserId = table.Column<Guid>(type: "TEXT", nullable: true),
+                    IsDeleted = table.Column<bool>(type: "INTEGER", nullable: false)
                 },
                 constraints: table =>
                 {
                     table.PrimaryKey("PK_ProductionRunSupplyStatuses", x => x.Id);
-                    table.ForeignKey(
-                        name: "FK_ProductionRunSupplyStatuses_ProductionRunPlans_ProductionRunPlanId",
-                        column: x => x.ProductionRunPlanId,
-                        principalTable: "ProductionRunPlans",
-                        principalColumn: "Id");
                 });
 
-            migrationBuilder.CreateIndex(
-                name: "IX_ProductionRunSupplyStatuses_ProductionRunPlanId",
+            migrationBuilder.InsertData(
                 table: "ProductionRunSupplyStatuses",
-                column: "ProductionRunPlanId",
-                unique: true);
+                columns: new[] { "Id", "Code", "Name", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                values: new object[] { new Guid("43695911-35ec-497d-9bfe-2089bf768ae6"), "active", "Ativo", DateTime.MinValue, DateTime.MinValue, false });
         }
 
         /// <inheritdoc />

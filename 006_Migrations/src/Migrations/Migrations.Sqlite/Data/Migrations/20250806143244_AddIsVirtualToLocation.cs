@@ -10,5 +10,10 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250806143244_AddIsVirtualToLocation")]
     public partial class AddIsVirtualToLocation : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<bool>(name: "IsVirtual", table: "Locations", nullable: false, defaultValue: false);
+        }
     }
 }

@@ -10,5 +10,10 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250821144418_AddTradeLotCodeToProductionRun")]
     public partial class AddTradeLotCodeToProductionRun : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(name: "TradeLotCode", table: "ProductionRuns", nullable: false, defaultValue: "");
+        }
     }
 }

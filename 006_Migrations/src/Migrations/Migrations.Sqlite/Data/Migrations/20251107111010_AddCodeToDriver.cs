@@ -12,5 +12,10 @@ namespace Migrations.Sqlite.Data.Migrations
 	[Migration( "20251107111010_AddCodeToDriver" )]
 	public partial class AddCodeToDriver : Migration
 	{
+	    /// <inheritdoc />
+	    protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+	    {
+         migrationBuilder.AddColumn<string>(name: "Code", table: "Drivers", nullable: false, defaultValue: "");
+	    }
 	}
 }

@@ -13,5 +13,10 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250730145141_AddPlannedQuantityToProductionRunProduct")]
     public partial class AddPlannedQuantityToProductionRunProduct : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<double>(name: "PlannedQuantity", table: "ProductionRunProducts", nullable: false, defaultValue: 0.0);
+        }
     }
 }

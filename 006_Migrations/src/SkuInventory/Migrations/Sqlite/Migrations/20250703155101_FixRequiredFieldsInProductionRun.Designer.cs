@@ -10,5 +10,10 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250703155101_FixRequiredFieldsInProductionRun")]
     public partial class FixRequiredFieldsInProductionRun : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<Guid>(name: "EggGraderId", table: "ProductionRuns", nullable: false, oldClrType: typeof(Guid), oldNullable: true);
+        }
     }
 }

@@ -13,4 +13,9 @@ namespace Migrations.SqlServer.Data.Migrations;
 [Migration("20260302105946_RenameActiveToIsActive")]
 public partial class RenameActiveToIsActive : Migration
 {
+    /// <inheritdoc />
+    protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.RenameColumn(name: "Active", table: "Locations", newName: "IsActive");
+    }
 }

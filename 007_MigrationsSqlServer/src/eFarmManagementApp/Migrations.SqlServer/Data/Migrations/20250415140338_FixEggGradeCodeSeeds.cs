@@ -8,7 +8,15 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
+    [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
+    [Microsoft.EntityFrameworkCore.Migrations.Migration("20250415140338_FixEggGradeCodeSeeds")]
     public partial class FixEggGradeCodeSeeds : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.UpdateData(table: "EggGrades", keyColumn: "Id", keyValue: new Guid("00810bea-164e-4f81-ab39-ace600a7876a"), columns: ["Code", "Name"], values: new object[] { "A", "A" });
+            migrationBuilder.UpdateData(table: "EggGrades", keyColumn: "Id", keyValue: new Guid("63a469b5-ddc9-4625-bbf2-8183dac9dd02"), columns: ["Code", "Name"], values: new object[] { "B", "B" });
+        }
     }
 }

@@ -16,6 +16,12 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250404150342_UpdateTerminalsTerminalType")]
     public partial class UpdateTerminalsTerminalType : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.Sql("UPDATE Terminals SET TerminalTypeId = (SELECT Id FROM TerminalTypes WHERE IsDeleted = 0 ORDER BY Code LIMIT 1) WHERE TerminalTypeId IS NULL;");
+        }
+
         public UpdateTerminalsTerminalType()
         {
         }

@@ -7,7 +7,14 @@ using MigrationBuilder = Microsoft.EntityFrameworkCore.Migrations.MigrationBuild
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
+    [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
+    [Microsoft.EntityFrameworkCore.Migrations.Migration("20251215163454_AddIsAwaitingConfirmationToProductionBatch")]
     public partial class AddIsAwaitingConfirmationToProductionBatch : Microsoft.EntityFrameworkCore.Migrations.Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<bool>(name: "IsAwaitingConfirmation", table: "ProductionBatches", nullable: false, defaultValue: false);
+        }
     }
 }

@@ -14,29 +14,10 @@ public partial class RemoveSsccSequenceCounter : Migration
     {
         migrationBuilder.DropTable(
             name: "SSCCSequenceCounters");
-
-        migrationBuilder.RenameIndex(
-            name: "IX_SSCC_SGTIN_EpcPureUri",
-            table: "SSCC_SGTIN",
-            newName: "UX_SSCC_SGTIN_SggtinId");
-
-        migrationBuilder.RenameIndex(
-            name: "IX_ReceiverSGTIN_Epc",
-            table: "ReceiverSGTIN",
-            newName: "IX_ReceiverSGTIN_SGTINID");
     }
 
     /// <inheritdoc />
     protected override void Down(MigrationBuilder migrationBuilder)
     {
-        migrationBuilder.RenameIndex(
-            name: "UX_SSCC_SGTIN_SggtinId",
-            table: "SSCC_SGTIN",
-            newName: "IX_SSCC_SGTIN_EpcPureUri");
-
-        migrationBuilder.RenameIndex(
-            name: "IX_ReceiverSGTIN_SGTINID",
-            table: "ReceiverSGTIN",
-            newName: "IX_ReceiverSGTIN_Epc");
     }
 }

@@ -29,7 +29,7 @@ namespace Migrations.Sqlite.Data.Migrations
             {
                 queryFactory
                     .Query("Drivers")
-                    .Where("Id", driverId.Id)
+                    .Where("Id", (object)driverId.Id)
                     .Update(new { Code = $"{counter}" }, transaction);
 
                 counter++;

@@ -12,5 +12,11 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20251007154447_AddGlnToCustomerAndCustomerAddress")]
     public partial class AddGlnToCustomerAndCustomerAddress : global::Microsoft.EntityFrameworkCore.Migrations.Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(name: "Gln", table: "Customers", nullable: true);
+            migrationBuilder.AddColumn<string>(name: "Gln", table: "CustomerAddresses", nullable: true);
+        }
     }
 }

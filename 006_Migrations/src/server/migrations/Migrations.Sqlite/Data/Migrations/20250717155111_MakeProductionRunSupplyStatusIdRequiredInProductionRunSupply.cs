@@ -12,5 +12,10 @@ namespace Migrations.Sqlite.Data.Migrations
     /// <inheritdoc />
     public partial class MakeProductionRunSupplyStatusIdRequiredInProductionRunSupply : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<Guid>(name: "ProductionRunSupplyStatusId", table: "ProductionRunSupplies", nullable: false, oldClrType: typeof(Guid), oldNullable: true);
+        }
     }
 }

@@ -10,4 +10,9 @@ namespace Migrations.Sqlite.Data.Migrations;
 [Migration("20251007153905_AddGlnToCompany")]
 public partial class AddGlnToCompany : Migration
 {
+    /// <inheritdoc />
+    protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.AddColumn<string>(name: "Gln", table: "Companies", nullable: true);
+    }
 }

@@ -11,5 +11,11 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20251007084601_AddAltReferenceToProductAndProductPackaging")]
     public partial class AddAltReferenceToProductAndProductPackaging : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<string>(name: "AltReference", table: "Products", nullable: true);
+            migrationBuilder.AddColumn<string>(name: "AltReference", table: "ProductPackagings", nullable: true);
+        }
     }
 }
