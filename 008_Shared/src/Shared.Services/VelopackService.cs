@@ -50,7 +50,7 @@ namespace Shared.Services
             }
             else
             {
-                return Task.FromResult((VelopackAsset?)VelopackAsset.FromZipPackage(latest));
+                return VelopackAsset.FromZipPackageGenerateChecksumAsync(latest);
             }
         }
 
@@ -64,14 +64,14 @@ namespace Shared.Services
             var latest = Directory.EnumerateFiles(dirInfo.FullName, "*.nupkg")
                 .Select(pkg => new ZipPackage(pkg))
                 .ToList()
-                .FirstOrDefault(x => x.Version == currentVersion);
+                .FirstOrDefault(x => x.Version.ToNormalizedString() == currentVersion.ToNormalizedString());
             
             if (latest == null)
             {
                 throw new Exception("Pacote da versão atual não encontrado");
             }
 
-            return Task.FromResult(VelopackAsset.FromZipPackage(latest));
+            return VelopackAsset.FromZipPackageGenerateChecksumAsync(latest);
         }
     }
 }

@@ -1,42 +1,31 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using Shared.Common.Enums;
 
 namespace Shared.Common.Entities;
 
 /// <summary>
 /// Represents a unit for handling and packaging inventory.
 /// </summary>
-public sealed class HandlingUnit : TenantEntityBase
+public sealed class HandlingUnit : BaseDbEntity
 {
-    /// <summary>
-    /// Initializes a new instance of <see cref="HandlingUnit"/>.
-    /// </summary>
-    /// <param name="tenantId">The tenant ID (optional, defaults to empty GUID).</param>
-    public HandlingUnit(Guid tenantId = default) : base(tenantId)
-    {
-        HandlingUnitId = HandlingUnitUuidType.CreateNewId(tenantId);
-    }
-
-    /// <summary>
-    /// Unique identifier for the handling unit.
-    /// </summary>
-    [Key]
-    public HandlingUnitUuidType HandlingUnitId { get; private set; }
-
     /// <summary>
     /// Unique code/barcode for the handling unit.
     /// </summary>
     [Required]
     [MaxLength(100)]
-    public string Code { get; set; } = string.Empty;
+    public string HandlingUnitIdentifier { get; set; } = string.Empty;
 
-    /// <summary>
-    /// Optional description of the handling unit.
-    /// </summary>
-    [MaxLength(500)]
-    public string? Description { get; set; }
+    public HandlingUnitIdentifierScheme HandlingUnitIdentifierScheme { get; set; }
+    public Guid? HandlingUnitTypeId { get; set; }
+    public int Counter { get; set; }
+    public DateTime Date { get; set; }
+    public string LocationCode { get; set; } = string.Empty;
+    public Guid? SeriesId { get; set; }
+    public Series? Series { get; set; }
+    public string SeriesCode { get; set; } = string.Empty;
 
     // Navigation
-    public ProductPackaging? LinkedPackaging { get; set; }
-    public ICollection<Inventory> Inventory { get; } = [];
+    public Guid? PackSpecId { get; set; }
+    public PackSpec? PackSpec { get; set; }
 }

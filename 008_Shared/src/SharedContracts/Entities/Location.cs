@@ -6,22 +6,11 @@ namespace Shared.Common.Entities;
 /// <summary>
 /// Represents a warehouse location or storage bin.
 /// </summary>
-public sealed class Location : TenantEntityBase
+public sealed class Location : BaseDbEntity
 {
-    /// <summary>
-    /// Initializes a new instance of <see cref="Location"/>.
-    /// </summary>
-    /// <param name="tenantId">The tenant ID (optional, defaults to empty GUID).</param>
-    public Location(Guid tenantId = default) : base(tenantId)
-    {
-        LocationId = LocationUuidType.CreateNewId(tenantId);
-    }
-
-    /// <summary>
-    /// Unique identifier for the location.
-    /// </summary>
-    [Key]
-    public LocationUuidType LocationId { get; private set; }
+    public static readonly Guid ProductionId = new("cf23bb1b-da20-4031-9cca-6b95a7a713a6");
+    public static readonly Guid InTransitId = new("6778b24d-aea8-441f-ba27-ca71d89c328c");
+    public static readonly Guid BreakageLossId = new("b1b06cc5-7f6c-47b7-9e43-387bfffae9b5");
 
     /// <summary>
     /// Unique code/barcode for the location.
@@ -30,13 +19,28 @@ public sealed class Location : TenantEntityBase
     [MaxLength(100)]
     public string Code { get; set; } = string.Empty;
 
-    /// <summary>
-    /// Optional description of the location.
-    /// </summary>
-    [MaxLength(500)]
-    public string? Description { get; set; }
+    public string Name { get; set; } = string.Empty;
+    public bool IsActive { get; set; }
+    public bool CanReceiveEggs { get; set; }
+    public bool CanStoreFinishedProducts { get; set; }
+    public bool CanSupplyProductionComponents { get; set; }
+    public string EggProducerCode { get; set; } = string.Empty;
+    public string PackingCentreCode { get; set; } = string.Empty;
+    public string Address { get; set; } = string.Empty;
+    public string City { get; set; } = string.Empty;
+    public string PostalCode { get; set; } = string.Empty;
+    public Guid? CountryId { get; set; }
+    public bool IsVirtual { get; set; }
+    public bool IsProduction { get; set; }
+    public bool IsTransit { get; set; }
+    public string Gln { get; set; } = string.Empty;
+    public Guid? EggGraderId { get; set; }
+    public int? EggGraderTrackNum { get; set; }
 
     // Navigation
-    public ICollection<ProductPackaging> ProductPackaging { get; } = [];
-    public ICollection<Inventory> Inventory { get; } = [];
+    public Guid? ParentId { get; set; }
+    public Location? Parent { get; set; }
+    public Guid? TypeId { get; set; }
+    public LocationType? Type { get; set; }
+    public Country? Country { get; set; }
 }

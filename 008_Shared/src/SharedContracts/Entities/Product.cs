@@ -1,27 +1,13 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using Shared.Common.Enums;
 
 namespace Shared.Common.Entities;
 /// <summary>
 /// Represents a product in the inventory system.
 /// </summary>
-public sealed class Product : TenantEntityBase
+public sealed class Product : BaseDbEntity
 {
-    /// <summary>
-    /// Initializes a new instance of the Product entity.
-    /// </summary>
-    /// <param name="tenantId">The tenant ID (optional, defaults to empty GUID)</param>
-    public Product(Guid tenantId = default) : base(tenantId)
-    {
-        ProductId = ProductUuidType.CreateNewId(tenantId);
-    }
-
-    /// <summary>
-    /// Unique identifier for the product.
-    /// </summary>
-    [Key]
-    public ProductUuidType ProductId { get; private set; }
-
     /// <summary>
     /// Product code (unique identifier).
     /// </summary>
@@ -36,36 +22,45 @@ public sealed class Product : TenantEntityBase
     [MaxLength(200)]
     public string Name { get; set; } = string.Empty;
 
-    /// <summary>
-    /// Product description.
-    /// </summary>
-    [MaxLength(1000)]
-    public string? Description { get; set; }
+    public string GTIN { get; set; } = string.Empty;
+    public string Barcode { get; set; } = string.Empty;
+    public string AltReference { get; set; } = string.Empty;
+    public bool CanBePurchased { get; set; }
+    public bool CanBeSold { get; set; }
+    public PropertyRequirement EggProductionSystemRequirement { get; set; }
+    public PropertyRequirement EggProducerCodeRequirement { get; set; }
+    public PropertyRequirement LayDateRequirement { get; set; }
+    public PropertyRequirement ProductionDateRequirement { get; set; }
+    public PropertyRequirement BestBeforeDateRequirement { get; set; }
 
-    /// <summary>
-    /// Is this product lot-controlled?
-    /// </summary>
-    public bool IsLotControlled { get; set; } = false;
-
-    /// <summary>
-    /// Is this product serial-controlled?
-    /// </summary>
-    public bool IsSerialControlled { get; set; } = false;
-
-    public sbyte? DefaultShelfLifeDays { get; set; }
-
-    public decimal? DefaultWeight { get; set; }
-
-    public decimal? DefaultVolume { get; set; }
-
-    public UOM DefaultBaseUOM { get; set; }
-    public int DefaultBaseUOMId { get; set; }
+    public UOM? UOM { get; set; }
+    public Guid? UOMId { get; set; }
+    public UOM? DefaultPurchaseUOM { get; set; }
+    public Guid? DefaultPurchaseUOMId { get; set; }
+    public UOM? DefaultSalesUOM { get; set; }
+    public Guid? DefaultSalesUOMId { get; set; }
+    public Guid? OperationalUOMId { get; set; }
 
     public bool IsActive { get; set; } = true;
 
     // Navigation
-    public ICollection<ProductPackaging> Packagings { get; } = [];
-    public ICollection<Inventory> Inventory { get; } = [];
-    public ICollection<Lot> Lots { get; } = [];
-    public ICollection<SerialNumber> SerialNumbers { get; } = [];
+    public Guid? ProductTypeId { get; set; }
+    public ProductType? ProductType { get; set; }
+    public Guid? EggProductionSystemId { get; set; }
+    public EggProductionSystem? EggProductionSystem { get; set; }
+    public Guid? EggGradeId { get; set; }
+    public EggGrade? EggGrade { get; set; }
+    public Guid? EggSizeId { get; set; }
+    public EggSize? EggSize { get; set; }
+    public Guid? EggDefectId { get; set; }
+    public EggDefect? EggDefect { get; set; }
+    public Guid? StockTrackingTypeId { get; set; }
+    public StockTrackingType? StockTrackingType { get; set; }
+    public List<ProductPackaging> ProductPackagings { get; set; } = [];
+    public List<ProductUom> ProductUoms { get; set; } = [];
+    public List<ProductBOM> BOMs { get; set; } = [];
+    public List<PackSpecProduct> PackSpecProducts { get; set; } = [];
+    public List<ProductEggSizeMapping> ProductEggSizeMappings { get; set; } = [];
+    public List<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMappings { get; set; } = [];
+    public List<ProductSupplier> ProductSuppliers { get; set; } = [];
 }

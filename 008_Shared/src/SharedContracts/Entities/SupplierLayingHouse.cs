@@ -6,29 +6,16 @@ namespace Shared.Common.Entities;
 /// Represents the relationship between a supplier and a laying house.
 /// This entity establishes which suppliers provide items to which laying houses.
 /// </summary>
-public sealed class SupplierLayingHouse : TenantEntityBase
+public sealed class SupplierLayingHouse : BaseDbEntity
 {
-    /// <summary>
-    /// Initializes a new instance of <see cref="SupplierLayingHouse"/>.
-    /// </summary>
-    /// <param name="tenantId">The tenant ID (optional, defaults to empty GUID).</param>
-    public SupplierLayingHouse(Guid tenantId = default) : base(tenantId)
-    {
-        SupplierLayingHouseId = SupplierLayingHouseUuidType.CreateNewId(tenantId);
-    }
-
-    /// <summary>
-    /// Unique identifier for the supplier-laying house relationship.
-    /// </summary>
-    public SupplierLayingHouseUuidType SupplierLayingHouseId { get; private set; }
-
     /// <summary>
     /// Foreign key to the supplier providing items.
     /// </summary>
-    public SupplierUuidType SupplierId { get; set; }
+    public Guid? SupplierId { get; set; }
+    public Supplier? Supplier { get; set; }
 
     /// <summary>
-    /// Foreign key to the laying house receiving items.
+    /// Egg producer code of the laying house receiving items.
     /// </summary>
-    public LayingHouseUuidType LayingHouseId { get; set; }
+    public string EggProducerCode { get; set; } = string.Empty;
 }

@@ -1,13 +1,16 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using Data.Entities.Enums;
 
 namespace Shared.Common.Entities;
 
 /// <summary>
-/// Represents a unit of measurement for products (tenant-scoped).
+/// Represents a unit of measurement for products.
 /// </summary>
-public sealed class UOM : TenantEntityBase
+public sealed class UOM : BaseDbEntity
 {
+    public static readonly Guid BaseUnitId = new("cdee3bec-bb26-4c80-9ae8-435c86f2555f");
+
     /// <summary>
     /// Unit code (e.g., BOX, KG, L, PALLET, CARTON).
     /// </summary>
@@ -23,24 +26,13 @@ public sealed class UOM : TenantEntityBase
     public string Name { get; set; } = string.Empty;
 
     /// <summary>
-    /// Description of the unit.
+    /// Conversion factor relative to base unit.
     /// </summary>
-    [MaxLength(500)]
-    public string? Description { get; set; }
+    public decimal Factor { get; set; }
 
-    /// <summary>
-    /// Optional conversion factor relative to base unit.
-    /// </summary>
-    public decimal? ConversionFactor { get; set; }
-
-    /// <summary>
-    /// Is this a base/standard unit?
-    /// </summary>
-    public bool IsBaseUnit { get; set; }
-
-    /// <summary>
-    /// Metric Or Imperial
-    /// </summary>
-    public bool IsMetric { get; set; }
+    public UomType UomType { get; set; }
+    public Guid? CategoryId { get; set; }
+    public Guid? BaseUomId { get; set; }
+    public UOM? BaseUom { get; set; }
 
 }

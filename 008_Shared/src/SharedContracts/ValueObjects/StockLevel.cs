@@ -11,4 +11,10 @@ public sealed record StockLevel(
     UOM UOM,
     decimal Quantity,
     decimal Available
-);
+)
+{
+    public string Name => Product.Name;
+    public DateTime? LayDate => Lot?.LayDate;
+    public DateTime? ProductionDate => Lot?.ProductionDate;
+    public DateTime? BestBeforeDate => Lot?.BestBeforeDate;
+}

@@ -197,7 +197,7 @@ namespace Shared.Util
         {
             try
             {
-                if (documentModel.DocumentType.OperationType == OperationType.Outgoing)
+                if (documentModel.DocumentType.OperationTypeCode == Shared.Common.Enums.OperationTypeCode.Outgoing)
                 {
                     if (string.IsNullOrWhiteSpace(company.GS1Prefix))
                         return Result<HandlingUnit?>.Fail("O prefixo GS1 da empresa não está definido.");

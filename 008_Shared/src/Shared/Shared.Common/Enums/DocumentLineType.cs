@@ -9,5 +9,6 @@ public enum DocumentLineType
     Component = 4,
     EggInputComponent = 5,
     FinishedProduct = 6,
-    ByProduct = 7
+    ByProduct = 7,
+    ProductionMovement = 8
 }

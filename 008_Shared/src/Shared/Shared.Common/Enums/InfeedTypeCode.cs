@@ -3,5 +3,6 @@ namespace Shared.Common.Enums;
 public enum InfeedTypeCode
 {
     Accumulator,
-    Loader
+    Loader,
+    Direct
 }

@@ -10,5 +10,12 @@ public enum OperationTypeCode
     Adjustment = 5,
     Production = 6,
     ProductionIn = 7,
-    ProductionOut = 8
+    ProductionOut = 8,
+    Input = 9,
+    Output = 10,
+    Movement = 11,
+    StockInitial = 12,
+    WasteOutput = 13,
+    ProductionOrder = 14,
+    PurchaseOrder = 15
 }

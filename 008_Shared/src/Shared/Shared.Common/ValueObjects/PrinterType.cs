@@ -3,5 +3,6 @@ namespace Shared.Common.ValueObjects;
 public enum PrinterType
 {
     Local = 0,
-    Remote = 1
+    Remote = 1,
+    Default = 2
 }

@@ -1,0 +1,6 @@
+namespace Shared.Common.Entities;
+
+public class Carrier : BaseDbEntity
+{
+    public Guid? AddressCountryId { get; set; }
+}

@@ -1,0 +1,13 @@
+using Shared.Common.Enums;
+
+namespace Shared.Common.Entities;
+
+public class CustomerAddress : BaseDbEntity
+{
+    public Guid? CustomerId { get; set; }
+    public Customer? Customer { get; set; }
+    public Guid? CountryId { get; set; }
+    public Country? Country { get; set; }
+    public CustomerAddressTypeCode CustomerAddressTypeCode { get; set; }
+    public string Gln { get; set; } = string.Empty;
+}

@@ -1,0 +1,11 @@
+namespace Shared.Common.Entities;
+
+public class EggGraderProductMapping : BaseDbEntity
+{
+    public Guid? EggGraderId { get; set; }
+    public EggGrader? EggGrader { get; set; }
+    public Guid? EggGraderProductId { get; set; }
+    public EggGraderProduct? EggGraderProduct { get; set; }
+    public Guid? ProductId { get; set; }
+    public Product? Product { get; set; }
+}

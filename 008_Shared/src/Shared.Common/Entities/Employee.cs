@@ -1,0 +1,6 @@
+namespace Shared.Common.Entities;
+
+public class Employee : BaseDbEntity
+{
+    public Guid? UserId { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace Shared.Common.Entities;
+
+public class ProductionRunSupplyStatus : BaseDbEntity
+{
+    public const string Active = "active";
+    public const string Waiting = "waiting";
+
+    public string Code { get; set; } = string.Empty;
+}

@@ -1,0 +1,6 @@
+namespace Shared.Common.Entities;
+
+public class TerminalDocumentTemplateRule : BaseDbEntity
+{
+    public Guid? TerminalId { get; set; }
+}
