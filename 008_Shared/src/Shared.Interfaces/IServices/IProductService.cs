@@ -63,13 +63,13 @@ public interface IProductService
     /// <summary>
     /// Busca produtos paginados, com ou sem filtragem das entidades a serem retornadas.
     /// </summary>
-    /// <param name="pageNumber"></param>
+    /// <param name="currentPage"></param>
     /// <param name="pageSize"></param>
     /// <param name="search">Texto a ser buscado em todos as propriedades "string" da entidade.</param>
     /// <param name="filter">Filtro customizado para buscar propriedades específicas da entidade.</param>
     /// <param name="includes">Membros que devem ser carregados juntos com a entidade (para membros que sejam coleções).</param>
     /// <returns></returns>
-    Task<PaginatedResult<Product>> GetPaginatedAsync(int pageNumber, int pageSize, string? search = null, ProductFilter? filter = null, string[]? includes = null);
+    Task<PaginatedResult<Product>> GetPaginatedAsync(int currentPage, int pageSize, string? search = null, ProductFilter? filter = null, string[]? includes = null);
 
     /// <summary>
     /// Busca o primeiro registro da entidade, com os critérios de ordenação definidos, caso fornecidos.

@@ -88,14 +88,14 @@ public static class ProductUtil
         ];
     }
 
-    public static string GetEggSizeCode(Shared.Common.Entities.Product product)
+    public static string GetEggSizeCode(this Shared.Common.Entities.Product product)
     {
         List<EggSize> eggSizes = product.ProductEggSizeMappings.Select(x => x.EggSize).ToList();
 
         return string.Join("/", eggSizes.Select(x => x.Code));
     }
 
-    public static string GetEggSizeDescription(Shared.Common.Entities.Product product)
+    public static string GetEggSizeDescription(this Shared.Common.Entities.Product product)
     {
         List<EggSize> eggSizes = product.ProductEggSizeMappings.Select(x => x.EggSize).ToList();
 
@@ -105,7 +105,7 @@ public static class ProductUtil
         }
 
         decimal startWeight = eggSizes.Min(x => x.MinWeight);  // smallest min weight in the group
-        decimal? endWeight = eggSizes.Max(x => x.MaxWeight);   // largest max weight in the group
+        decimal? endWeight = eggSizes.Any(x => x.MaxWeight is null) ? null : eggSizes.Max(x => x.MaxWeight);   // largest max weight in the group
 
         if (!endWeight.HasValue)
         {
