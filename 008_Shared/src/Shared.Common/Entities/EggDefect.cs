@@ -2,8 +2,8 @@ namespace Shared.Common.Entities;
 
 public class EggDefect : BaseDbEntity
 {
-    public static readonly Guid DirtyId = new("5d1c125c-a959-4ad6-bf5d-b7a622d695f0");
-    public static readonly Guid CrackedId = new("d9c52361-23ee-4ff1-a489-3d130b5e5ad2");
+    public static readonly Guid DirtyId = new("e1db501f-b7e3-4808-924c-8096d470dbae");
+    public static readonly Guid CrackedId = new("80eff9a3-9edf-44f0-9951-5e8c4b2ed277");
 
     public string Code { get; set; } = string.Empty;
     public string Name { get; set; } = string.Empty;

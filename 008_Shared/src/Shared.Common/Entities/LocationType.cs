@@ -2,8 +2,8 @@ namespace Shared.Common.Entities;
 
 public class LocationType : BaseDbEntity
 {
-    public static readonly Guid BuildingId = new("7939b4c7-fe27-4d9b-bdd5-06b053484d1e");
-    public static readonly Guid EggProductionSiteId = new("04f5c32a-6713-4ad0-b5bd-791404c92002");
+    public static readonly Guid BuildingId = new("ae222cbf-c144-4373-9b67-51c41f2075cf");
+    public static readonly Guid EggProductionSiteId = new("9613b1fc-9e46-499d-abf7-f6aa7f4e16da");
     public static readonly Guid PackingCentreId = new("1ffe4ebb-001e-4f62-84ae-466665ff6620");
     public static readonly Guid WarehouseId = new("12f4180f-9b24-4907-a56e-e5497ac639ce");
 
