@@ -53,6 +53,13 @@ public partial class Program
         using var scope = services.CreateScope();
         var db = scope.ServiceProvider.GetRequiredService<AppDbContext>();
         SqlKataManager.Use(db);
-        db.Database.Migrate();
+        try
+        {
+            db.Database.Migrate();
+        }
+        finally
+        {
+            SqlKataManager.Use(null);
+        }
     }
 }

@@ -14,8 +14,8 @@ public static class SqlKataManager
 {
     private static DbContext? _context;
 
-    /// <summary>Binds the queries to the context whose database is about to be migrated.</summary>
-    public static void Use(DbContext context) => _context = context;
+    /// <summary>Binds the queries to the context whose database is about to be migrated (null when it is done).</summary>
+    public static void Use(DbContext? context) => _context = context;
 
     /// <summary>
     /// A query factory on the connection being migrated; null while EF only writes a migration script, when no

@@ -18,8 +18,8 @@ internal static class LotTypeSeed
                 EggProductionSystemRequirement = PropertyRequirement.Required,
                 EggProducerCodeRequirement = PropertyRequirement.Required,
                 LayDateRequirement = PropertyRequirement.Required,
-                ProductionDateRequirement = PropertyRequirement.NotAllowed,
-                BestBeforeDateRequirement = PropertyRequirement.NotAllowed
+                ProductionDateRequirement = PropertyRequirement.None,
+                BestBeforeDateRequirement = PropertyRequirement.None
             },
             new LotType
             {
@@ -30,7 +30,7 @@ internal static class LotTypeSeed
                 EggProducerCodeRequirement = PropertyRequirement.Required,
                 LayDateRequirement = PropertyRequirement.Optional,
                 ProductionDateRequirement = PropertyRequirement.Optional,
-                BestBeforeDateRequirement = PropertyRequirement.NotAllowed
+                BestBeforeDateRequirement = PropertyRequirement.None
             },
             new LotType
             {
@@ -39,7 +39,7 @@ internal static class LotTypeSeed
                 Name = "Produção",
                 EggProductionSystemRequirement = PropertyRequirement.Required,
                 EggProducerCodeRequirement = PropertyRequirement.Required,
-                LayDateRequirement = PropertyRequirement.NotAllowed,
+                LayDateRequirement = PropertyRequirement.None,
                 ProductionDateRequirement = PropertyRequirement.Required,
                 BestBeforeDateRequirement = PropertyRequirement.Required
             },
@@ -48,11 +48,11 @@ internal static class LotTypeSeed
                 Id = LotType.CustomId,
                 Code = "custom",
                 Name = "Personalizado",
-                EggProductionSystemRequirement = PropertyRequirement.NotAllowed,
-                EggProducerCodeRequirement = PropertyRequirement.NotAllowed,
-                LayDateRequirement = PropertyRequirement.NotAllowed,
-                ProductionDateRequirement = PropertyRequirement.NotAllowed,
-                BestBeforeDateRequirement = PropertyRequirement.NotAllowed
+                EggProductionSystemRequirement = PropertyRequirement.None,
+                EggProducerCodeRequirement = PropertyRequirement.None,
+                LayDateRequirement = PropertyRequirement.None,
+                ProductionDateRequirement = PropertyRequirement.None,
+                BestBeforeDateRequirement = PropertyRequirement.None
             }
         );
     }
