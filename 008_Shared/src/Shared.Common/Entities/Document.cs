@@ -2,6 +2,8 @@ namespace Shared.Common.Entities;
 
 public class Document : BaseDbEntity
 {
+    public string Code { get; set; } = string.Empty;
+    public int Number { get; set; }
     public Guid? DocumentTypeId { get; set; }
     public DocumentType? DocumentType { get; set; }
     public Guid? DocumentStatusId { get; set; }
@@ -48,6 +50,7 @@ public class Document : BaseDbEntity
     public decimal QuantityPlanned { get; set; }
     public decimal QuantityProduced { get; set; }
     public decimal TotalQuantity { get; set; }
+    public string Notes { get; set; } = string.Empty;
     public List<DocumentLine> DocumentLines { get; set; } = [];
     public List<DocumentProductionBatch> DocumentProductionBatches { get; set; } = [];
     public List<PackagingMaterialAllocation> PackagingMaterialAllocations { get; set; } = [];

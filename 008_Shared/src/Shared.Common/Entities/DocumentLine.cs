@@ -7,6 +7,7 @@ public class DocumentLine : BaseDbEntity
     public Guid? DocumentId { get; set; }
     public Document? Document { get; set; }
     public int LineNumber { get; set; }
+    public int SortOrder { get; set; }
     public DocumentLineType DocumentLineType { get; set; }
     public Guid? ProductId { get; set; }
     public Product? Product { get; set; }

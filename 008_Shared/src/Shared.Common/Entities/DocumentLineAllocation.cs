@@ -1,3 +1,4 @@
+using Data.Entities.Enums;
 using Shared.Common.Interfaces;
 
 namespace Shared.Common.Entities;
@@ -36,4 +37,7 @@ public class DocumentLineAllocation : BaseDbEntity, IAllocationEntity
     public ProductionBatch? ProductionBatch { get; set; }
     public long UOMToMainNumerator { get; set; }
     public long UOMToMainDenominator { get; set; }
+    public Guid? HandlingUnitId { get; set; }
+    public StockMovementType? StockMovementType { get; set; }
+    public StockMovementDirection? StockMovementDirection { get; set; }
 }

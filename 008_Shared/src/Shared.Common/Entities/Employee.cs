@@ -2,5 +2,8 @@ namespace Shared.Common.Entities;
 
 public class Employee : BaseDbEntity
 {
+    public string Code { get; set; } = string.Empty;
+    public string Name { get; set; } = string.Empty;
+    public bool IsActive { get; set; }
     public Guid? UserId { get; set; }
 }

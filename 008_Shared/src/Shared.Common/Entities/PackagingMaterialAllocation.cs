@@ -33,4 +33,5 @@ public class PackagingMaterialAllocation : BaseDbEntity, IAllocationEntity
     public decimal BaseQuantity { get; set; }
     public decimal UOMToMainFactor { get; set; }
     public StockMovementType StockMovementType { get; set; }
+    public StockMovementDirection? StockMovementDirection { get; set; }
 }

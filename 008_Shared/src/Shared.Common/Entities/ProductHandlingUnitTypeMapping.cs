@@ -9,4 +9,5 @@ public class ProductHandlingUnitTypeMapping : BaseDbEntity
     public decimal Quantity { get; set; }
     public Guid? UOMId { get; set; }
     public UOM? UOM { get; set; }
+    public bool IsActive { get; set; }
 }

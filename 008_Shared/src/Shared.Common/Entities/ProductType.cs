@@ -7,6 +7,7 @@ public class ProductType : BaseDbEntity
     public static readonly Guid GradedEggId = new("2e18a284-7d78-412f-b5a1-35433b4101a3");
 
     public string Code { get; set; } = string.Empty;
+    public string Name { get; set; } = string.Empty;
     public Guid? LotTypeId { get; set; }
     public LotType? LotType { get; set; }
 }

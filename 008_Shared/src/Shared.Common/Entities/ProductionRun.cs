@@ -2,6 +2,7 @@ namespace Shared.Common.Entities;
 
 public class ProductionRun : BaseDbEntity
 {
+    public string Code { get; set; } = string.Empty;
     public DateTime Date { get; set; }
     public DateTime? StartDateTime { get; set; }
     public Guid? EggGraderId { get; set; }

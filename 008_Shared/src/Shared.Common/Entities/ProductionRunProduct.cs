@@ -15,6 +15,9 @@ public class ProductionRunProduct : BaseDbEntity
     public ProductionState? ProductionState { get; set; }
     public Guid? ProductionOrderDocumentId { get; set; }
     public DateTime? BestBeforeDate { get; set; }
+    public DateTime? StartDate { get; set; }
+    public DateTime? EndDate { get; set; }
+    public int SortOrder { get; set; }
     public decimal Quantity { get; set; }
     public decimal PlannedQuantity { get; set; }
     public decimal ReportedQuantity { get; set; }

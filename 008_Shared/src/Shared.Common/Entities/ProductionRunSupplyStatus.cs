@@ -6,4 +6,5 @@ public class ProductionRunSupplyStatus : BaseDbEntity
     public const string Waiting = "waiting";
 
     public string Code { get; set; } = string.Empty;
+    public string Name { get; set; } = string.Empty;
 }

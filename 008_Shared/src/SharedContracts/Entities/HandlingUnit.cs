@@ -20,6 +20,7 @@ public sealed class HandlingUnit : BaseDbEntity
     public Guid? HandlingUnitTypeId { get; set; }
     public int Counter { get; set; }
     public DateTime Date { get; set; }
+    public Guid? LocationId { get; set; }
     public string LocationCode { get; set; } = string.Empty;
     public Guid? SeriesId { get; set; }
     public Series? Series { get; set; }

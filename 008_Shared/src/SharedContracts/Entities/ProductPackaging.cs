@@ -6,6 +6,7 @@ namespace Shared.Common.Entities;
 
 public sealed class ProductPackaging : BaseDbEntity
 {
+    public string Name { get; set; } = string.Empty;
     public string GTIN { get; set; } = string.Empty;
     public string AltReference { get; set; } = string.Empty;
 

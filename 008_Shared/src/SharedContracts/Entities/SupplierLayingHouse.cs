@@ -14,6 +14,8 @@ public sealed class SupplierLayingHouse : BaseDbEntity
     public Guid? SupplierId { get; set; }
     public Supplier? Supplier { get; set; }
 
+    public string Name { get; set; } = string.Empty;
+
     /// <summary>
     /// Egg producer code of the laying house receiving items.
     /// </summary>
