@@ -39,6 +39,7 @@ builder.Services.AddDbContext<AppDbContext>((services, options) =>
             .ReplaceService<IMigrationsSqlGenerator, ModelFreeSqliteMigrationsSqlGenerator>();
     }
 });
+Shared.DB.ServiceCollectionExtensions.AddDbServices(builder.Services);
 
 var app = builder.Build();
 Program.MigrateDatabase(app.Services);
