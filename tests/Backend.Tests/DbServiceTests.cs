@@ -170,13 +170,14 @@ public class DbServiceTests(AppFixture app)
     }
 
     [Fact]
-    public async Task Repository_FindsByAPropertyWithoutTracking_SoAnotherInstanceOfTheRowCanBeSaved()
+    public async Task Repositories_ReadWithoutTracking_SoAnotherInstanceOfTheRowCanBeSaved_AndDeleteAnEquipmentWithItsConsumables()
     {
         var graders = Get<IEggGraderRepository>();
         var code = NewCode();
         var id = (await graders.AddAsync(new EggGrader { Code = code, Name = "Classificadora", NumTracks = 2 })).Id!.Value;
         var equipments = Get<IEggGraderEquipmentRepository>();
-        await equipments.AddAsync(new EggGraderEquipment { EggGraderId = id, Name = "Etiquetadora", EggGraderTrack = 1 });
+        var labeller = await equipments.AddAsync(new EggGraderEquipment { EggGraderId = id, Name = "Etiquetadora", EggGraderTrack = 1 });
+        await Get<IEggGraderEquipmentConsumableRepository>().AddAsync(new EggGraderEquipmentConsumable { EggGraderEquipmentId = labeller.Id });
 
         var byCode = await graders.FindByAsync(x => x.Code, code);
         var byId = await graders.FindByIdAsync(id, ["EggGraderEquipments"]);

@@ -32,7 +32,7 @@ public class Repository<T>(AppDbContext dbContext) : IRepository<T> where T : Ba
         return entity;
     }
 
-    public async Task<bool> DeleteAsync(T entity) =>
+    public virtual async Task<bool> DeleteAsync(T entity) =>
         await _dbContext.Set<T>().Where(e => e.Id == entity.Id).ExecuteDeleteAsync() > 0;
 
     /// <summary>selector(e) == value, with the value as a query parameter.</summary>
