@@ -3,6 +3,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Migrations.Sqlite.Data;
 using Migrations.SqlServer.Data;
+using QR.Hub;
 using Shared.Common;
 using Shared.Common.Enums;
 using Shared.Data.DbContexts;
@@ -42,6 +43,8 @@ builder.Services.AddDbContext<AppDbContext>((services, options) =>
 
 var app = builder.Build();
 Program.MigrateDatabase(app.Services);
+app.UseWebSockets();
+app.Map(ApiHub.Path, ApiHub.ServeAsync);
 app.Run();
 return 0;
 
