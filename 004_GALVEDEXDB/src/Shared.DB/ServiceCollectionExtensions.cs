@@ -30,6 +30,7 @@ public static class ServiceCollectionExtensions
         services.AddScoped<IInventoryService, DBInventoryService>();
         services.AddScoped<ILocationService, DBLocationService>();
         services.AddScoped<ILotService, DBLotService>();
+        services.AddScoped<IProductService, DBProductService>();
         services.AddScoped<ISeriesService, DBSeriesService>();
         services.AddScoped<ISupplierService, DBSupplierService>();
         services.AddScoped<IUOMService, DBUOMService>();
