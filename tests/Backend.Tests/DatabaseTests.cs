@@ -38,7 +38,9 @@ public class DatabaseTests(AppFixture app)
             g => g.Key,
             g => g.SelectMany(e => e.GetProperties()).Select(p => p.GetColumnName()).ToHashSet());
         var missing = mapped.SelectMany(t => t.Value.Except(tables.GetValueOrDefault(t.Key) ?? []).Select(c => $"{t.Key}.{c}"));
-        Assert.True(!missing.Any(), "mapped, not in the database: " + string.Join(", ", missing));
+        var unmapped = tables.SelectMany(t => t.Value.Except(mapped.GetValueOrDefault(t.Key) ?? []).Select(c => $"{t.Key}.{c}"));
+        Assert.True(!missing.Any() && !unmapped.Any(),
+            $"mapped, not in the database: {string.Join(", ", missing)}; in the database, not mapped: {string.Join(", ", unmapped)}");
     }
 
     [Fact]

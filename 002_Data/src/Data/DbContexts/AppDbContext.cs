@@ -19,6 +19,7 @@ public class AppDbContext(DbContextOptions<AppDbContext> options) : DbContext(op
     public DbSet<DocumentLineAllocation> DocumentLineAllocations => Set<DocumentLineAllocation>();
     public DbSet<DocumentProductionBatch> DocumentProductionBatches => Set<DocumentProductionBatch>();
     public DbSet<DocumentStatus> DocumentStatuses => Set<DocumentStatus>();
+    public DbSet<DocumentStatusChange> DocumentStatusChanges => Set<DocumentStatusChange>();
     public DbSet<DocumentType> DocumentTypes => Set<DocumentType>();
     public DbSet<DocumentTypeDocumentStatusMapping> DocumentTypeDocumentStatusMappings => Set<DocumentTypeDocumentStatusMapping>();
     public DbSet<Driver> Drivers => Set<Driver>();
@@ -35,13 +36,17 @@ public class AppDbContext(DbContextOptions<AppDbContext> options) : DbContext(op
     public DbSet<EggSize> EggSizes => Set<EggSize>();
     public DbSet<Employee> Employees => Set<Employee>();
     public DbSet<HandlingUnit> HandlingUnits => Set<HandlingUnit>();
+    public DbSet<HandlingUnitProduct> HandlingUnitProducts => Set<HandlingUnitProduct>();
     public DbSet<HandlingUnitType> HandlingUnitTypes => Set<HandlingUnitType>();
     public DbSet<Location> Locations => Set<Location>();
     public DbSet<LocationType> LocationTypes => Set<LocationType>();
     public DbSet<Lot> Lots => Set<Lot>();
     public DbSet<LotType> LotTypes => Set<LotType>();
     public DbSet<PackSpec> PackSpecs => Set<PackSpec>();
+    public DbSet<PackSpecLevel> PackSpecLevels => Set<PackSpecLevel>();
+    public DbSet<PackSpecMaterial> PackSpecMaterials => Set<PackSpecMaterial>();
     public DbSet<PackSpecProduct> PackSpecProducts => Set<PackSpecProduct>();
+    public DbSet<PackSpecWarehouse> PackSpecWarehouses => Set<PackSpecWarehouse>();
     public DbSet<PackagingMaterialAllocation> PackagingMaterialAllocations => Set<PackagingMaterialAllocation>();
     public DbSet<Product> Products => Set<Product>();
     public DbSet<ProductBOM> BOMs => Set<ProductBOM>();
@@ -58,11 +63,13 @@ public class AppDbContext(DbContextOptions<AppDbContext> options) : DbContext(op
     public DbSet<ProductionRunBox> ProductionRunBoxes => Set<ProductionRunBox>();
     public DbSet<ProductionRunProduct> ProductionRunProducts => Set<ProductionRunProduct>();
     public DbSet<ProductionRunProductBatch> ProductionRunProductBatches => Set<ProductionRunProductBatch>();
+    public DbSet<ProductionRunProductionOrder> ProductionRunProductionOrders => Set<ProductionRunProductionOrder>();
     public DbSet<ProductionRunStatus> ProductionRunStatuses => Set<ProductionRunStatus>();
     public DbSet<ProductionRunSupply> ProductionRunSupplies => Set<ProductionRunSupply>();
     public DbSet<ProductionRunSupplyBatch> ProductionRunSupplyBatches => Set<ProductionRunSupplyBatch>();
     public DbSet<ProductionRunSupplyStatus> ProductionRunSupplyStatuses => Set<ProductionRunSupplyStatus>();
     public DbSet<ProductionState> ProductionStates => Set<ProductionState>();
+    public DbSet<SequenceCounter> SequenceCounters => Set<SequenceCounter>();
     public DbSet<Series> Series => Set<Series>();
     public DbSet<StockTrackingType> StockTrackingTypes => Set<StockTrackingType>();
     public DbSet<Supplier> Suppliers => Set<Supplier>();
@@ -70,9 +77,12 @@ public class AppDbContext(DbContextOptions<AppDbContext> options) : DbContext(op
     public DbSet<SupplierProductType> SupplierProductTypes => Set<SupplierProductType>();
     public DbSet<Terminal> Terminals => Set<Terminal>();
     public DbSet<TerminalDocumentTemplateRule> TerminalDocumentTemplateRules => Set<TerminalDocumentTemplateRule>();
+    public DbSet<TerminalPrinter> TerminalPrinters => Set<TerminalPrinter>();
+    public DbSet<TerminalScreen> TerminalScreens => Set<TerminalScreen>();
     public DbSet<TerminalType> TerminalTypes => Set<TerminalType>();
     public DbSet<TradeLot> TradeLots => Set<TradeLot>();
     public DbSet<UOM> UOM => Set<UOM>();
+    public DbSet<UOMCategory> UOMCategory => Set<UOMCategory>();
     public DbSet<User> Users => Set<User>();
     public DbSet<Vehicle> Vehicles => Set<Vehicle>();
 
@@ -105,6 +115,7 @@ public class AppDbContext(DbContextOptions<AppDbContext> options) : DbContext(op
         LocationTypeSeed.Seed(modelBuilder);
         LocationSeed.Seed(modelBuilder);
         LotTypeSeed.Seed(modelBuilder);
+        UOMSeed.Seed(modelBuilder);
     }
 
     private sealed class CamelCaseEnumConverter<TEnum>() : ValueConverter<TEnum, string>(

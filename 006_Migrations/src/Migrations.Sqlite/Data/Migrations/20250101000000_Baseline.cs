@@ -26,26 +26,22 @@ public partial class Baseline : Migration
         Table(migrationBuilder, "Users", ("Username", typeof(string)), ("Name", typeof(string)), ("PasswordHash", typeof(string)), ("IsActive", typeof(bool)));
         Table(migrationBuilder, "Employees", ("Code", typeof(string)), ("Name", typeof(string)), ("IsActive", typeof(bool)), ("UserId", typeof(Guid?)));
         Table(migrationBuilder, "Series", ("Code", typeof(string)), ("Name", typeof(string)), ("IsActive", typeof(bool)));
-        Table(migrationBuilder, "ReportFiles", ("Code", typeof(string)), ("Name", typeof(string)), ("Content", typeof(string)));
         Table(migrationBuilder, "LocationTypes", ("Code", typeof(string)), ("Name", typeof(string)), ("IsSystem", typeof(bool)), ("HasStock", typeof(bool)), ("IsRoot", typeof(bool)), ("ProducesEggs", typeof(bool)));
         Table(migrationBuilder, "Locations", ("Code", typeof(string)), ("Name", typeof(string)), ("ParentId", typeof(Guid?)), ("TypeId", typeof(Guid?)), ("Active", typeof(bool)), ("Address", typeof(string)), ("City", typeof(string)), ("PostalCode", typeof(string)), ("CountryId", typeof(Guid?)), ("EggProducerCode", typeof(string)), ("CanStoreFinishedProducts", typeof(bool)));
         Table(migrationBuilder, "TerminalTypes", ("Code", typeof(string)), ("Name", typeof(string)));
         Table(migrationBuilder, "TerminalScreens", ("Code", typeof(string)), ("Name", typeof(string)), ("IsActive", typeof(bool)));
-        Table(migrationBuilder, "TerminalTemplates", ("Code", typeof(string)), ("Name", typeof(string)));
-        Table(migrationBuilder, "TerminalTemplateScreens", ("TerminalTemplateId", typeof(Guid?)), ("TerminalScreenId", typeof(Guid?)), ("SortOrder", typeof(int)));
         Table(migrationBuilder, "Terminals", ("Code", typeof(string)), ("Name", typeof(string)), ("IsActive", typeof(bool)), ("LocationId", typeof(Guid)), ("TerminalTypeId", typeof(Guid?)), ("TerminalTemplateId", typeof(Guid?)), ("SeriesId", typeof(Guid?)), ("DocumentPrinter", typeof(string)), ("DocumentReport", typeof(string)), ("DocumentNumCopies", typeof(int)), ("LabelPrinter", typeof(string)), ("LabelReport", typeof(string)), ("LabelNumCopies", typeof(int)));
-        Table(migrationBuilder, "TerminalStates", ("TerminalId", typeof(Guid?)), ("DocumentId", typeof(Guid?)), ("State", typeof(string)));
         Table(migrationBuilder, "TerminalDocumentTemplateRules", ("TerminalId", typeof(Guid?)), ("DocumentTypeId", typeof(Guid?)), ("ReportFileId", typeof(Guid?)), ("NumCopies", typeof(int)));
         Table(migrationBuilder, "EggGraderTypes", ("Code", typeof(string)), ("Name", typeof(string)));
         Table(migrationBuilder, "EggGraders", ("Code", typeof(string)), ("Name", typeof(string)), ("EggGraderTypeId", typeof(Guid?)), ("LocationId", typeof(Guid?)), ("NumTracks", typeof(int)), ("NumLanes", typeof(int)), ("MachineNumber", typeof(string)), ("ImportPath", typeof(string)), ("ExportPath", typeof(string)));
-        Table(migrationBuilder, "EggGraderProductionSystemMappings", ("EggGraderId", typeof(Guid?)), ("EggProductionSystemId", typeof(Guid?)), ("Code", typeof(string)));
         Table(migrationBuilder, "EggGraderProductMappings", ("EggGraderProductCode", typeof(string)), ("ProductId", typeof(Guid?)));
         Table(migrationBuilder, "EggProductionSystems", ("Code", typeof(int)), ("Name", typeof(string)));
         Table(migrationBuilder, "EggSizes", ("Code", typeof(string)), ("Name", typeof(string)));
         Table(migrationBuilder, "EggGrades", ("Code", typeof(string)), ("Name", typeof(string)));
         Table(migrationBuilder, "StockTrackingTypes", ("Code", typeof(string)), ("Name", typeof(string)));
-        Table(migrationBuilder, "UOMCategory", ("Code", typeof(string)), ("Name", typeof(string)));
-        Table(migrationBuilder, "UOM", ("Code", typeof(string)), ("Name", typeof(string)), ("Factor", typeof(decimal)), ("CategoryId", typeof(Guid)));
+        Table(migrationBuilder, "UOMCategory");
+        // CategoryId already nullable, as MakeCategoryIdNullableInUOM leaves it: SQLite cannot change a column in place.
+        Table(migrationBuilder, "UOM", ("Code", typeof(string)), ("Name", typeof(string)), ("Factor", typeof(decimal)), ("CategoryId", typeof(Guid?)));
         Table(migrationBuilder, "LotTypes", ("Code", typeof(string)), ("Name", typeof(string)));
         Table(migrationBuilder, "ProductTypes", ("Code", typeof(string)), ("Name", typeof(string)));
         Table(migrationBuilder, "ProductCategories", ("Code", typeof(string)), ("Name", typeof(string)));
@@ -61,10 +57,9 @@ public partial class Baseline : Migration
         Table(migrationBuilder, "ProductSuppliers", ("ProductId", typeof(Guid?)), ("SupplierId", typeof(Guid?)));
         Table(migrationBuilder, "BOMs", ("ProductId", typeof(Guid?)), ("Code", typeof(string)), ("Name", typeof(string)), ("Quantity", typeof(decimal)), ("FreshEggQuantity", typeof(decimal)), ("ActivityStatusId", typeof(Guid)));
         Table(migrationBuilder, "BOMLines", ("BOMId", typeof(Guid?)), ("ProductId", typeof(Guid?)), ("UOMId", typeof(Guid?)), ("ProductQuantity", typeof(decimal)));
-        Table(migrationBuilder, "PackSpecOperationTypes", ("Code", typeof(string)), ("Name", typeof(string)));
         Table(migrationBuilder, "PackSpecs", ("Code", typeof(string)), ("Name", typeof(string)), ("PackSpecOperationTypeId", typeof(Guid?)));
         Table(migrationBuilder, "PackSpecProducts", ("PackSpecId", typeof(Guid?)), ("ProductId", typeof(Guid?)), ("QuantityUOMId", typeof(Guid?)), ("TotalQuantityUOMId", typeof(Guid?)), ("Quantity", typeof(decimal)), ("TotalQuantity", typeof(decimal)));
-        Table(migrationBuilder, "PackSpecMaterials", ("PackSpecId", typeof(Guid?)), ("ProductId", typeof(Guid?)), ("PackSpecMaterialType", typeof(string)), ("Quantity", typeof(decimal)), ("QuantityPerLayer", typeof(decimal)), ("SeparatorQuantityPerLayer", typeof(decimal)));
+        Table(migrationBuilder, "PackSpecMaterials", ("Quantity", typeof(decimal)), ("QuantityPerLayer", typeof(decimal)), ("SeparatorQuantityPerLayer", typeof(decimal)));
         Table(migrationBuilder, "Customers", ("Code", typeof(string)), ("Name", typeof(string)), ("Nif", typeof(string)), ("Address", typeof(string)), ("City", typeof(string)), ("PostalCode", typeof(string)), ("CountryId", typeof(Guid?)));
         Table(migrationBuilder, "Drivers", ("Name", typeof(string)), ("EmployeeId", typeof(Guid?)), ("VehicleId", typeof(Guid?)));
         Table(migrationBuilder, "Vehicles", ("LicensePlate", typeof(string)), ("Name", typeof(string)));
@@ -72,16 +67,15 @@ public partial class Baseline : Migration
         Table(migrationBuilder, "DocumentTypes", ("Code", typeof(string)), ("Description", typeof(string)), ("AffectsStock", typeof(bool)));
         Table(migrationBuilder, "DocumentTypeDocumentStatusMappings", ("DocumentTypeId", typeof(Guid?)), ("DocumentStatusId", typeof(Guid?)), ("IsInitial", typeof(bool)), ("IsFinal", typeof(bool)), ("AllowEdit", typeof(bool)), ("MovesStockIn", typeof(bool)), ("MovesStockOut", typeof(bool)), ("MovesIncoming", typeof(bool)), ("MovesOutgoing", typeof(bool)), ("CanBeCanceled", typeof(bool)), ("CanBeSelected", typeof(bool)), ("SortOrder", typeof(int)));
         Table(migrationBuilder, "Documents", ("Code", typeof(string)), ("Number", typeof(int)), ("Date", typeof(DateTime)), ("DocumentTypeId", typeof(Guid?)), ("DocumentStatusId", typeof(Guid?)), ("SeriesId", typeof(Guid?)), ("OriginLocationId", typeof(Guid?)), ("DestinationLocationId", typeof(Guid?)), ("CustomerId", typeof(Guid?)), ("SupplierId", typeof(Guid?)), ("DriverId", typeof(Guid?)), ("VehicleId", typeof(Guid?)), ("ProductId", typeof(Guid?)), ("BOMId", typeof(Guid?)), ("TotalQuantity", typeof(decimal)), ("ProductionLot", typeof(string)), ("ProductionQuantity", typeof(decimal?)), ("Notes", typeof(string)), ("CreatedByEmployeeId", typeof(Guid?)), ("DispatchDate", typeof(DateTime?)));
-        Table(migrationBuilder, "DocumentLeases", ("DocumentId", typeof(Guid?)), ("TerminalId", typeof(Guid?)), ("UserId", typeof(Guid?)), ("ExpiresAt", typeof(DateTime)));
         Table(migrationBuilder, "DocumentLines", ("DocumentId", typeof(Guid?)), ("ProductId", typeof(Guid?)), ("UOMId", typeof(Guid?)), ("LineType", typeof(string)), ("OriginDocumentId", typeof(Guid?)), ("OriginDocumentLineId", typeof(Guid?)), ("SortOrder", typeof(int)), ("Quantity", typeof(decimal)), ("UOMFactor", typeof(decimal)), ("BaseQuantity", typeof(decimal)), ("OrderedQuantity", typeof(decimal)), ("OrderedBaseQuantity", typeof(decimal)), ("SSCC", typeof(string)), ("LineNumber", typeof(int)));
         Table(migrationBuilder, "DocumentLineAllocations", ("DocumentId", typeof(Guid?)), ("DocumentLineId", typeof(Guid?)), ("OriginLocationId", typeof(Guid?)), ("OriginHandlingUnitId", typeof(Guid?)), ("DestinationHandlingUnitId", typeof(Guid?)), ("ProductId", typeof(Guid?)), ("LotId", typeof(Guid?)), ("UOMId", typeof(Guid?)), ("HandlingUnitId", typeof(Guid?)), ("DestinationLocationId", typeof(Guid?)), ("StockMovementType", typeof(string)), ("StockMovementDirection", typeof(string)), ("Quantity", typeof(decimal)), ("UOMFactor", typeof(decimal)), ("BaseQuantity", typeof(decimal)), ("EggProducerCode", typeof(string)), ("ExpirationDate", typeof(DateTime?)), ("LayDate", typeof(DateTime?)), ("ProductionDate", typeof(DateTime?)));
         Table(migrationBuilder, "PackagingMaterialAllocations", ("DocumentId", typeof(Guid?)), ("ProductId", typeof(Guid?)), ("LotId", typeof(Guid?)), ("UOMId", typeof(Guid?)), ("OriginLocationId", typeof(Guid?)), ("DestinationLocationId", typeof(Guid?)), ("OriginHandlingUnitId", typeof(Guid?)), ("DestinationHandlingUnitId", typeof(Guid?)), ("StockMovementType", typeof(string)), ("StockMovementDirection", typeof(string)), ("Quantity", typeof(decimal)), ("UOMFactor", typeof(decimal)), ("BaseQuantity", typeof(decimal)));
         Table(migrationBuilder, "HandlingUnits", ("LabelCode", typeof(string)), ("HandlingUnitTypeId", typeof(Guid?)), ("SeriesId", typeof(Guid)), ("Counter", typeof(int)), ("Date", typeof(DateTime)), ("LocationCode", typeof(string)), ("SeriesCode", typeof(string)), ("LocationId", typeof(Guid?)));
-        Table(migrationBuilder, "HandlingUnitProducts", ("HandlingUnitId", typeof(Guid?)), ("ProductId", typeof(Guid?)), ("LotId", typeof(Guid?)), ("UOMId", typeof(Guid?)), ("Quantity", typeof(decimal)), ("UOMFactor", typeof(decimal)), ("BaseQuantity", typeof(decimal)));
+        Table(migrationBuilder, "HandlingUnitProducts", ("Quantity", typeof(decimal)), ("UOMFactor", typeof(decimal)), ("BaseQuantity", typeof(decimal)));
         Table(migrationBuilder, "Lots", ("Code", typeof(string)), ("LotTypeId", typeof(Guid?)), ("ProductId", typeof(Guid?)), ("SeriesId", typeof(Guid?)), ("ParentId", typeof(Guid?)), ("EggProductionSystemId", typeof(Guid?)), ("EggProducerCode", typeof(string)), ("LayDate", typeof(DateTime?)), ("ProductionDate", typeof(DateTime?)), ("SequenceNumber", typeof(int?)));
         Table(migrationBuilder, "ProductionStates", ("Code", typeof(string)), ("Name", typeof(string)), ("Color", typeof(string)));
         Table(migrationBuilder, "ProductionRuns", ("Code", typeof(string)), ("StartDateTime", typeof(DateTime?)), ("EggGraderId", typeof(Guid?)), ("OriginLocationId", typeof(Guid?)), ("DestinationLocationId", typeof(Guid?)), ("LotId", typeof(Guid?)));
-        Table(migrationBuilder, "ProductionRunProductions", ("ProductionRunId", typeof(Guid?)), ("DocumentId", typeof(Guid?)));
+        Table(migrationBuilder, "ProductionRunProductions");
         migrationBuilder.CreateIndex("IX_EggGraders_LocationId", "EggGraders", "LocationId");
         migrationBuilder.CreateIndex("IX_ProductionRuns_LotId", "ProductionRuns", "LotId");
         migrationBuilder.CreateIndex("IX_Products_ActivityStatusId", "Products", "ActivityStatusId");
@@ -440,6 +434,10 @@ public partial class Baseline : Migration
             { new Guid("6d44f878-b2da-4a21-bd45-6e43dbdd912b"), new Guid("fde930e4-bcf3-4fc7-a366-103db4b4b355"), new Guid("5a9cd950-6cf4-472b-910a-8bca6b7972bc"), false, true, false, true, true, false, false, true, true, 3, DateTime.MinValue, DateTime.MinValue, false },
             { new Guid("efbf0a12-7173-41ac-81b9-c2c80f2c0e49"), new Guid("fde930e4-bcf3-4fc7-a366-103db4b4b355"), new Guid("204b39c0-d4e9-408e-8916-c2c9dda6bfdb"), false, true, false, false, false, false, false, false, false, 4, DateTime.MinValue, DateTime.MinValue, false },
         });
+        migrationBuilder.InsertData("UOM", ["Id", "Code", "Name", "Factor", "CreatedAt", "UpdatedAt", "IsDeleted"], new object[,]
+        {
+            { new Guid("cdee3bec-bb26-4c80-9ae8-435c86f2555f"), "UN", "Unidade", 1m, DateTime.MinValue, DateTime.MinValue, false },
+        });
         migrationBuilder.InsertData("LotTypes", ["Id", "Code", "Name", "CreatedAt", "UpdatedAt", "IsDeleted"], new object[,]
         {
             { new Guid("9706615d-226d-42dc-a9a5-e7ebf0ab2585"), "rawegg", "Ovo Fresco", DateTime.MinValue, DateTime.MinValue, false },
@@ -473,7 +471,6 @@ public partial class Baseline : Migration
         migrationBuilder.DropTable("PackagingMaterialAllocations");
         migrationBuilder.DropTable("DocumentLineAllocations");
         migrationBuilder.DropTable("DocumentLines");
-        migrationBuilder.DropTable("DocumentLeases");
         migrationBuilder.DropTable("Documents");
         migrationBuilder.DropTable("DocumentTypeDocumentStatusMappings");
         migrationBuilder.DropTable("DocumentTypes");
@@ -484,7 +481,6 @@ public partial class Baseline : Migration
         migrationBuilder.DropTable("PackSpecMaterials");
         migrationBuilder.DropTable("PackSpecProducts");
         migrationBuilder.DropTable("PackSpecs");
-        migrationBuilder.DropTable("PackSpecOperationTypes");
         migrationBuilder.DropTable("BOMLines");
         migrationBuilder.DropTable("BOMs");
         migrationBuilder.DropTable("ProductSuppliers");
@@ -507,19 +503,14 @@ public partial class Baseline : Migration
         migrationBuilder.DropTable("EggSizes");
         migrationBuilder.DropTable("EggProductionSystems");
         migrationBuilder.DropTable("EggGraderProductMappings");
-        migrationBuilder.DropTable("EggGraderProductionSystemMappings");
         migrationBuilder.DropTable("EggGraders");
         migrationBuilder.DropTable("EggGraderTypes");
         migrationBuilder.DropTable("TerminalDocumentTemplateRules");
-        migrationBuilder.DropTable("TerminalStates");
         migrationBuilder.DropTable("Terminals");
-        migrationBuilder.DropTable("TerminalTemplateScreens");
-        migrationBuilder.DropTable("TerminalTemplates");
         migrationBuilder.DropTable("TerminalScreens");
         migrationBuilder.DropTable("TerminalTypes");
         migrationBuilder.DropTable("Locations");
         migrationBuilder.DropTable("LocationTypes");
-        migrationBuilder.DropTable("ReportFiles");
         migrationBuilder.DropTable("Series");
         migrationBuilder.DropTable("Employees");
         migrationBuilder.DropTable("Users");

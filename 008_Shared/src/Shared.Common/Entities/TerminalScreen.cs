@@ -1,0 +1,8 @@
+namespace Shared.Common.Entities;
+
+public class TerminalScreen : BaseDbEntity
+{
+    public string Code { get; set; } = string.Empty;
+    public string Name { get; set; } = string.Empty;
+    public bool IsActive { get; set; }
+}
