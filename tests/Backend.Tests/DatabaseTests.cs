@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
 using Microsoft.Extensions.DependencyInjection;
 using Migrations.SqlServer.Data;
 using Shared.Common.Entities;
@@ -34,13 +35,7 @@ public class DatabaseTests(AppFixture app)
             }
         }
 
-        var mapped = db.Model.GetEntityTypes().GroupBy(e => e.GetTableName()!).ToDictionary(
-            g => g.Key,
-            g => g.SelectMany(e => e.GetProperties()).Select(p => p.GetColumnName()).ToHashSet());
-        var missing = mapped.SelectMany(t => t.Value.Except(tables.GetValueOrDefault(t.Key) ?? []).Select(c => $"{t.Key}.{c}"));
-        var unmapped = tables.SelectMany(t => t.Value.Except(mapped.GetValueOrDefault(t.Key) ?? []).Select(c => $"{t.Key}.{c}"));
-        Assert.True(!missing.Any() && !unmapped.Any(),
-            $"mapped, not in the database: {string.Join(", ", missing)}; in the database, not mapped: {string.Join(", ", unmapped)}");
+        Assert.Equal(Columns(Mapped(db)), Columns(tables));
     }
 
     [Fact]
@@ -94,19 +89,45 @@ public class DatabaseTests(AppFixture app)
     }
 
     [Fact]
-    public void SqlServerMigrations_WriteTheirWholeScriptWithoutAServer()
+    public void SqlServerMigrations_BringAnEmptyDatabaseToEveryTableAndColumnTheContextMaps()
     {
         var options = new DbContextOptionsBuilder<AppDbContext>()
             .UseSqlServer("Server=localhost;Database=Backend", sql => sql.MigrationsAssembly("Migrations.SqlServer"))
             .ReplaceService<IMigrationsSqlGenerator, ModelFreeSqlServerMigrationsSqlGenerator>()
             .Options;
         using var db = new AppDbContext(options);
-        var migrations = db.Database.GetMigrations().ToList();
+        var migrations = db.GetService<IMigrationsAssembly>();
 
         var script = db.GetService<IMigrator>().GenerateScript();
 
-        Assert.NotEmpty(migrations);
-        Assert.All(migrations, id => Assert.Contains($"N'{id}'", script));
+        Assert.All(migrations.Migrations.Keys, id => Assert.Contains($"N'{id}'", script));
         Assert.Contains("EXEC sp_rename N'[Locations].[Active]', N'IsActive', 'COLUMN';", script);
+
+        // The tables and columns the script leaves, each operation on one that is there (or, when added, is not).
+        var tables = new Dictionary<string, HashSet<string>>();
+        foreach (var operation in migrations.Migrations.Values.SelectMany(m => migrations.CreateMigration(m, db.Database.ProviderName!).UpOperations))
+        {
+            var done = operation switch
+            {
+                CreateTableOperation create => tables.TryAdd(create.Name, create.Columns.Select(c => c.Name).ToHashSet()),
+                DropTableOperation drop => tables.Remove(drop.Name),
+                AddColumnOperation add => tables[add.Table].Add(add.Name),
+                DropColumnOperation drop => tables[drop.Table].Remove(drop.Name),
+                RenameColumnOperation rename => tables[rename.Table].Remove(rename.Name) && tables[rename.Table].Add(rename.NewName),
+                InsertDataOperation insert => insert.Columns.All(tables[insert.Table].Contains),
+                _ => true
+            };
+            Assert.True(done, $"{operation.GetType().Name} {(operation as ITableMigrationOperation)?.Table}");
+        }
+
+        Assert.Equal(Columns(Mapped(db)), Columns(tables));
     }
+
+    private static Dictionary<string, HashSet<string>> Mapped(DbContext db) =>
+        db.Model.GetEntityTypes().GroupBy(e => e.GetTableName()!).ToDictionary(
+            g => g.Key,
+            g => g.SelectMany(e => e.GetProperties()).Select(p => p.GetColumnName()).ToHashSet());
+
+    private static string[] Columns(Dictionary<string, HashSet<string>> tables) =>
+        tables.SelectMany(t => t.Value.Select(c => $"{t.Key}.{c}")).Order().ToArray();
 }

@@ -9,6 +9,8 @@ namespace Shared.Data.DbContexts;
 /// <summary>The back end's database: each set is the table of the same name that the migrations create.</summary>
 public class AppDbContext(DbContextOptions<AppDbContext> options) : DbContext(options)
 {
+    // The table name as the migrations spell it.
+    public DbSet<ActivityStatus> AtivityStatuses => Set<ActivityStatus>();
     public DbSet<Carrier> Carriers => Set<Carrier>();
     public DbSet<Company> Companies => Set<Company>();
     public DbSet<Country> Countries => Set<Country>();

@@ -45,6 +45,7 @@ public partial class Baseline : Migration
         Table(migrationBuilder, "LotTypes", ("Code", typeof(string)), ("Name", typeof(string)));
         Table(migrationBuilder, "ProductTypes", ("Code", typeof(string)), ("Name", typeof(string)));
         Table(migrationBuilder, "ProductCategories", ("Code", typeof(string)), ("Name", typeof(string)));
+        Table(migrationBuilder, "AtivityStatuses");
         Table(migrationBuilder, "Products", ("Code", typeof(string)), ("Name", typeof(string)), ("GTIN", typeof(string)), ("IsActive", typeof(bool)), ("ProductTypeId", typeof(Guid?)), ("ProductCategoryId", typeof(Guid?)), ("UOMId", typeof(Guid?)), ("EggProductionSystemId", typeof(Guid?)), ("EggGradeId", typeof(Guid?)), ("EggSizeId", typeof(Guid?)), ("EggDefectId", typeof(Guid?)), ("StockTrackingTypeId", typeof(Guid?)), ("ActivityStatusId", typeof(Guid)));
         Table(migrationBuilder, "ProductPackagings", ("ProductId", typeof(Guid?)), ("Name", typeof(string)), ("GTIN", typeof(string)), ("Quantity", typeof(decimal)));
         Table(migrationBuilder, "ProductPackagingLines", ("ProductPackagingId", typeof(Guid?)), ("ProductId", typeof(Guid?)), ("UOMId", typeof(Guid?)), ("Quantity", typeof(decimal)));
@@ -493,6 +494,7 @@ public partial class Baseline : Migration
         migrationBuilder.DropTable("ProductPackagingLines");
         migrationBuilder.DropTable("ProductPackagings");
         migrationBuilder.DropTable("Products");
+        migrationBuilder.DropTable("AtivityStatuses");
         migrationBuilder.DropTable("ProductCategories");
         migrationBuilder.DropTable("ProductTypes");
         migrationBuilder.DropTable("LotTypes");
