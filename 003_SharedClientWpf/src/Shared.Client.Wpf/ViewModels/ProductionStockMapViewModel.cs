@@ -81,7 +81,7 @@ namespace Shared.Client.Wpf.ViewModels
             _uiThreadHelper = ServiceLocator.GetRequiredService<IUIThreadHelper>();
             _uomService = ServiceLocator.GetRequiredService<IUOMService>();
 
-            _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(_ =>
+            _entityEventStore.RegisterHandler<EntityChangedEvent<Document, Guid>>(evt =>
             {
                 _ = RefreshItemsAsync();
             });
