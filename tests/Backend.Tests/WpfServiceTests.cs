@@ -6,6 +6,8 @@ using Shared.Common.Helpers;
 using Shared.Common.Validators;
 using Shared.Common.ValueObjects;
 using Shared.DB.Interfaces;
+using Shared.Events;
+using Shared.Events.Interfaces;
 using Shared.Interfaces;
 
 namespace Backend.Tests;
@@ -187,7 +189,7 @@ public class WpfServiceTests(AppFixture app)
     }
 
     [Fact]
-    public async Task TransportDocument_AsTheTransportScreenBuildsIt_IsValid_AndTakesTheHandlingUnitOutOfTheOrigin()
+    public async Task TransportDocument_AsTheTransportScreenBuildsIt_IsValid_TakesTheHandlingUnitOutOfTheOrigin_AndTellsTheScreensDocumentsChanged()
     {
         var series = await AddAsync(new Series { Code = NewCode() });
         var eggs = await NewProductAsync(ProductType.RawEggId);
@@ -222,7 +224,11 @@ public class WpfServiceTests(AppFixture app)
         };
 
         Assert.True(new DocumentValidator().Validate(document).IsValid);
+        var documentsChanged = 0;
+        using var _ = Get<IEntityEventStore>().RegisterHandler<EntitiesChangedEvent<Document, Guid>>(_ => documentsChanged++);
         var id = await Get<IDocumentService>().SaveDocumentAsync(document);
+
+        Assert.Equal(1, documentsChanged);
 
         Assert.Empty(await inventory.GetHandlingUnitsInLocationAsync(origin.Id!.Value, ProductType.RawEggId));
         var saved = Assert.Single(await Get<IDocumentService>().GetAllAsync(new DocumentFilter { DocumentTypeId = gt.Id }), d => d.Id == id);

@@ -45,6 +45,7 @@ public static class ServiceCollectionExtensions
         services.AddScoped<IProductionStateService, DBProductionStateService>();
         services.AddScoped<IProductTypeService, DBProductTypeService>();
         services.AddScoped<ITerminalService, DBTerminalService>();
+        services.AddScoped<ITradeLotService, DBTradeLotService>();
         services.AddScoped<IUserService, DBUserService>();
         services.AddScoped<IVehicleService, DBVehicleService>();
         services.AddScoped<SeriesHelperService>();

@@ -65,7 +65,7 @@ public class DBDocumentService(AppDbContext dbContext, IRepository<Document> rep
     {
         var orderLines = await _dbContext.DocumentLines.AsNoTracking()
             .Include(l => l.Document).ThenInclude(d => d!.Customer)
-            .Include(l => l.Product)
+            .Include(l => l.Product).ThenInclude(p => p!.ProductUoms)
             .Where(l => !l.IsDeleted && !l.Document!.IsDeleted && l.ProductId != null
                         && l.Document.DocumentTypeId == DocumentType.ECId && l.Document.DocumentStatusId == DocumentStatus.ConfirmedId
                         && l.Document.PromisedDeliveryDate >= minPromisedDeliveryDate

@@ -1,0 +1,6 @@
+namespace Shared.Interfaces;
+
+// The production confirmation screen takes it without calling anything on it yet.
+public interface ITradeLotService
+{
+}
