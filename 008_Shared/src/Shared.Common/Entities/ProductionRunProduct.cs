@@ -18,6 +18,7 @@ public class ProductionRunProduct : BaseDbEntity
     public DateTime? StartDate { get; set; }
     public DateTime? EndDate { get; set; }
     public int SortOrder { get; set; }
+    public string LanesStr { get; set; } = string.Empty;
     public decimal Quantity { get; set; }
     public decimal PlannedQuantity { get; set; }
     public decimal ReportedQuantity { get; set; }

@@ -9,8 +9,40 @@ public class ProductionBatchModel(ProductionBatch productionBatch, ProductionRun
 
     public bool IsActive => _entity.EndDateTime is null;
 
+    public DateTime? EndDateTime
+    {
+        get => _entity.EndDateTime;
+        set
+        {
+            SetProperty(_entity.EndDateTime, value, _entity, (u, n) => u.EndDateTime = n);
+            OnPropertyChanged(nameof(IsActive));
+        }
+    }
+
+    public bool IsAwaitingConfirmation
+    {
+        get => _entity.IsAwaitingConfirmation;
+        set => SetProperty(_entity.IsAwaitingConfirmation, value, _entity, (u, n) => u.IsAwaitingConfirmation = n);
+    }
+
+    public EggProductionSystem? EggProductionSystem => _entity.EggProductionSystem;
+
     public IEnumerable<ProductionRunSupplyBatchModel> ProductionRunSupplyBatches =>
         ProductionRun.ProductionRunSupplies
             .SelectMany(s => s.ProductionRunSupplyBatches)
             .Where(b => Id != null && b.ProductionBatchId == Id);
+
+    public IEnumerable<ProductionRunProductBatchModel> ProductionRunProductBatches =>
+        ProductionRun.ProductionRunProducts
+            .SelectMany(p => p.ProductionRunProductBatches)
+            .Where(b => Id != null && b.ProductionBatchId == Id);
+
+    /// <summary>
+    /// A batch holds eggs of one egg production system, egg producer and lay date: a supply that differs in any of
+    /// them needs a batch of its own.
+    /// </summary>
+    public bool MustStartNewBatchFor(ProductionRunSupplyModel supply) =>
+        (supply.EggProductionSystemId ?? supply.EggProductionSystem?.Id) != (_entity.EggProductionSystemId ?? _entity.EggProductionSystem?.Id)
+        || supply.EggProducerCode != _entity.EggProducerCode
+        || supply.LayDate?.Date != _entity.LayDate?.Date;
 }

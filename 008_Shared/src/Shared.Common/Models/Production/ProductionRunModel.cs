@@ -11,6 +11,7 @@ public class ProductionRunModel : BaseEntityModel<ProductionRun>
     public ObservableCollection<ProductionRunSupplyModel> ProductionRunSupplies { get; } = [];
     public ObservableCollection<ProductionBatchModel> ActiveProductionBatches { get; } = [];
     public ObservableCollection<ProductionRunSupplyModel> ActiveProductionRunSupplies { get; } = [];
+    public ObservableCollection<ProductionRunProductModel> ProductionRunProducts { get; } = [];
 
     public ProductionRunModel() : this(new ProductionRun())
     {
@@ -23,7 +24,66 @@ public class ProductionRunModel : BaseEntityModel<ProductionRun>
 
         SyncCollection(productionRun.ProductionBatches, ProductionBatches, e => new ProductionBatchModel(e, this));
         SyncCollection(productionRun.ProductionRunSupplies, ProductionRunSupplies, e => new ProductionRunSupplyModel(e, this));
+        SyncCollection(productionRun.ProductionRunProducts, ProductionRunProducts, e => new ProductionRunProductModel(e, this));
+        _eggGrader = productionRun.EggGrader is null ? null : new EggGraderModel(productionRun.EggGrader);
     }
+
+    private EggGraderModel? _eggGrader;
+    public EggGraderModel? EggGrader
+    {
+        get => _eggGrader;
+        set => SetProperty(ref _eggGrader, value);
+    }
+
+    public DateTime Date => _entity.Date;
+    public Guid? EggGraderId => _entity.EggGraderId;
+    public Location? PackingCenterLocation => _entity.PackingCenterLocation;
+    public Location? OriginLocation => _entity.OriginLocation;
+
+    public ProductionRunStatus? ProductionRunStatus
+    {
+        get => _entity.ProductionRunStatus;
+        set
+        {
+            SetProperty(_entity.ProductionRunStatus, value, _entity, (u, n) => u.ProductionRunStatus = n);
+            _entity.ProductionRunStatusId = value?.Id;
+        }
+    }
+
+    /// <summary>The lane groups of the grader: each can run a production batch of its own.</summary>
+    public List<LaneGroup> LaneGroups => EggGrader?.LaneGroups ?? [];
+
+    public int MaxConcurrentBatches => Math.Max(1, LaneGroups.Count);
+
+    public List<LaneGroup> GetLaneGroupsForTracks(IEnumerable<int> tracks) =>
+        LaneGroups.Where(g => g.Tracks.Intersect(tracks).Any()).ToList();
+
+    public List<LaneGroup> GetLaneGroupsForLanes(IEnumerable<int> lanes) =>
+        LaneGroups.Where(g => g.Lanes.Intersect(lanes).Any()).ToList();
+
+    /// <summary>The supplies that feed the tracks of the scope.</summary>
+    public IEnumerable<ProductionRunSupplyModel> SuppliesInScope(List<LaneGroup> laneGroups)
+    {
+        var tracks = laneGroups.SelectMany(g => g.Tracks).ToHashSet();
+        return ProductionRunSupplies.Where(s => s.Tracks.Any(tracks.Contains));
+    }
+
+    /// <summary>The supplies that feed the given lanes.</summary>
+    public IEnumerable<ProductionRunSupplyModel> GetCurrentSuppliesForLanes(IEnumerable<int> lanes) =>
+        SuppliesInScope(GetLaneGroupsForLanes(lanes));
+
+    /// <summary>The active production batch that supplies of the scope feed.</summary>
+    public ProductionBatchModel? GetCurrentBatchForScope(List<LaneGroup> laneGroups)
+    {
+        var supplyIds = SuppliesInScope(laneGroups).Select(s => s.Id).ToHashSet();
+        return ActiveProductionBatches.FirstOrDefault(b => b.ProductionRunSupplyBatches.Any(sb => supplyIds.Contains(sb.ProductionRunSupplyId)));
+    }
+
+    public List<ProductionBatchGrouping> GetCurrentProductionBatchGroupings() =>
+        ActiveProductionBatches
+            .Select(b => new ProductionBatchGrouping(b.EggProductionSystem.Code, b.GetEntity().LayDate, b.GetEntity().EggProducerCode))
+            .Distinct()
+            .ToList();
 
     /// <summary>
     /// Label of the group of supplies that feed the given tracks (e.g. "Pistas 1, 2").

@@ -25,6 +25,7 @@ namespace Migrations.Sqlite.Data.Migrations
                     StartDate = table.Column<DateTime>(nullable: true),
                     EndDate = table.Column<DateTime>(nullable: true),
                     SortOrder = table.Column<int>(nullable: false),
+                    LanesStr = table.Column<string>(nullable: true),
                     CreatedAt = table.Column<DateTime>(nullable: false),
                     CreatedByUserId = table.Column<Guid>(nullable: true),
                     UpdatedAt = table.Column<DateTime>(nullable: false),

@@ -1,0 +1,3 @@
+namespace Shared.Common.Exceptions;
+
+public class EggGraderNotFoundException(string message) : Exception(message);

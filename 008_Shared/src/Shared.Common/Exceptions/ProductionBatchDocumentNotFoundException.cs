@@ -1,0 +1,3 @@
+namespace Shared.Common.Exceptions;
+
+public class ProductionBatchDocumentNotFoundException() : Exception("Documento do lote de produção não encontrado.");

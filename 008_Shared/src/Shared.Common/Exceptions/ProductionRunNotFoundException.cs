@@ -1,0 +1,12 @@
+namespace Shared.Common.Exceptions;
+
+public class ProductionRunNotFoundException : Exception
+{
+    public ProductionRunNotFoundException() : base("Produção não encontrada.")
+    {
+    }
+
+    public ProductionRunNotFoundException(string message) : base(message)
+    {
+    }
+}
