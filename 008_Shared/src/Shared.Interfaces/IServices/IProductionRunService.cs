@@ -1,5 +1,4 @@
 using Shared.Common.Entities;
-using Shared.Common.ValueObjects;
 
 namespace Shared.Interfaces;
 
@@ -25,10 +24,4 @@ public interface IProductionRunService
 
     Task SetBatchAwaitingConfirmationAsync(Guid productionRunId, Guid productionBatchId, bool isAwaitingConfirmation);
     Task FinishBatchAsync(Guid productionRunId, Guid productionBatchId);
-
-    Task AddReplenishmentAsync(Guid productionRunId, StockLevelReference stockLevelReference, decimal quantity);
-    Task<Guid> ConfirmBoxAsync(Guid eggGraderId, string productionBatchCode, string gtin, string boxCode);
-    Task<string> ConfirmBoxManualAsync(Guid productionRunId, Guid productionBatchId, string gtin);
-    Task<string> ConfirmBoxSimulatedAsync(Guid productionRunId, Guid productionBatchId, string gtin);
-    Task ConfirmSupplyBatchAsync(Guid productionRunId, Guid productionBatchId, Guid productionRunSupplyBatchId, decimal crackedQuantity, decimal dirtyQuantity);
 }

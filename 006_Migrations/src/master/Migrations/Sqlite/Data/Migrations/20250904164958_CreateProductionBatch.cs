@@ -21,7 +21,7 @@ namespace Migrations.Sqlite.Data.Migrations
                     StartDateTime = table.Column<DateTime>(nullable: false),
                     EndDateTime = table.Column<DateTime>(nullable: true),
                     PackingCenterLocationId = table.Column<Guid>(nullable: true),
-                    SeriesId = table.Column<Guid>(nullable: false),
+                    SeriesId = table.Column<Guid>(nullable: true),
                     LotSequenceNumber = table.Column<long>(nullable: false),
                     EggProductionSystemId = table.Column<Guid>(nullable: true),
                     EggProducerCode = table.Column<string>(nullable: true),
