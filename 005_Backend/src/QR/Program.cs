@@ -3,6 +3,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Migrations.Sqlite.Data;
 using Migrations.SqlServer.Data;
+using QR.Hub;
 using Shared.Common;
 using Shared.Common.Enums;
 using Shared.Data.DbContexts;
@@ -43,6 +44,8 @@ Shared.DB.ServiceCollectionExtensions.AddDbServices(builder.Services);
 
 var app = builder.Build();
 Program.MigrateDatabase(app.Services);
+app.UseWebSockets();
+app.Map(ApiHub.Path, ApiHub.ServeAsync);
 app.Run();
 return 0;
 
