@@ -1,5 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using Shared.Common.Helpers;
+using Shared.Common.Services;
 using Shared.DB.Interfaces;
 using Shared.DB.Repositories;
 using Shared.DB.Services;
@@ -24,6 +25,7 @@ public static class ServiceCollectionExtensions
         services.AddScoped<IEggGraderLayingHouseRepository, EggGraderLayingHouseRepository>();
         services.AddScoped<IEggGraderProductMappingRepository, EggGraderProductMappingRepository>();
         services.AddScoped<IProductionBatchRepository, ProductionBatchRepository>();
+        services.AddScoped<IProductionRunBoxRepository, ProductionRunBoxRepository>();
 
         services.AddScoped<IDocumentService, DBDocumentService>();
         services.AddScoped<IEggProductionSystemService, DBEggProductionSystemService>();
@@ -37,6 +39,11 @@ public static class ServiceCollectionExtensions
         services.AddScoped<SeriesHelperService>();
         services.AddScoped<StockMovementHelperService>();
         services.AddScoped<IEggProducerService, EggProducerService>();
+        services.AddScoped<IEggGraderService, DBEggGraderService>();
+        services.AddScoped<IProductionRunService, DBProductionRunService>();
+        services.AddScoped<IProductionBatchService, DBProductionBatchService>();
+        services.AddScoped<ISequenceCounterService, DBSequenceCounterService>();
+        services.AddScoped<ProductionReplenishmentService>();
         return services;
     }
 }
