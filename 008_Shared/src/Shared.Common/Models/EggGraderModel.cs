@@ -5,7 +5,5 @@ namespace Shared.Common.Models;
 
 public class EggGraderModel(EggGrader eggGrader) : BaseEntityModel<EggGrader>(eggGrader)
 {
-    public bool HasAccumulator => _entity.HasAccumulator;
-
     public List<LaneGroup> LaneGroups => EggGraderUtil.ParseZoneLaneMappings(_entity.NumTracks, _entity.TrackGroupLaneMappingStr);
 }

@@ -32,11 +32,6 @@ public class ProductionBatchModel(ProductionBatch productionBatch, ProductionRun
             .SelectMany(s => s.ProductionRunSupplyBatches)
             .Where(b => Id != null && b.ProductionBatchId == Id);
 
-    public IEnumerable<ProductionRunProductBatchModel> ProductionRunProductBatches =>
-        ProductionRun.ProductionRunProducts
-            .SelectMany(p => p.ProductionRunProductBatches)
-            .Where(b => Id != null && b.ProductionBatchId == Id);
-
     /// <summary>
     /// A batch holds eggs of one egg production system, egg producer and lay date: a supply that differs in any of
     /// them needs a batch of its own.

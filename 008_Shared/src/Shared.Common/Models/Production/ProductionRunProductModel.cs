@@ -32,8 +32,6 @@ public class ProductionRunProductModel : BaseEntityModel<ProductionRunProduct>
         Lanes.CollectionChanged += (_, _) => _entity.LanesStr = string.Join(',', Lanes.Distinct().Order());
     }
 
-    public Product? Product => _entity.Product;
-
     public ProductionState? ProductionState
     {
         get => _entity.ProductionState;
