@@ -22,11 +22,9 @@ public class ProductionRunServiceTests(AppFixture app)
 
     private Task<T> AddAsync<T>(T entity) where T : BaseDbEntity => Get<IRepository<T>>().AddAsync(entity);
 
-    // The seeds hold the draft and paused states and the active supply status; the test makes the rows they lack.
-    private async Task<T> RowAsync<T>(Expression<Func<T, string>> code, T row) where T : BaseDbEntity =>
-        await Get<IRepository<T>>().FindByAsync(code, code.Compile()(row)) ?? await AddAsync(row);
-
-    private Task<ProductionState> StateAsync(string code) => RowAsync(s => s.Code, new ProductionState { Code = code, Name = code });
+    // The statuses and states a run goes through are rows of the migrated database.
+    private async Task<T> RowAsync<T>(Expression<Func<T, string>> code, string value) where T : BaseDbEntity =>
+        (await Get<IRepository<T>>().FindByAsync(code, value))!;
 
     /// <summary>A run of today on a new grader whose track 1 feeds lanes 1-4 and track 2 lanes 5-8.</summary>
     private async Task<Guid> NewRunAsync()
@@ -45,7 +43,7 @@ public class ProductionRunServiceTests(AppFixture app)
     /// <summary>Adds a waiting supply of organic eggs on track 1 and gives its id.</summary>
     private async Task<Guid> AddSupplyAsync(Guid runId, string producer = "0PT1", int layDaysAgo = 1)
     {
-        var waiting = await RowAsync(s => s.Code, new ProductionRunSupplyStatus { Code = ProductionRunSupplyStatus.Waiting, Name = "Em espera" });
+        var waiting = await RowAsync<ProductionRunSupplyStatus>(s => s.Code, ProductionRunSupplyStatus.Waiting);
         var organic = (await Get<IEggProductionSystemService>().GetAllAsync()).Single(s => s.Code == 0);
         var lot = await AddAsync(new Lot { Code = NewCode() });
         var before = (await LoadAsync(runId)).ProductionRunSupplies.Select(s => s.Id).ToList();
@@ -61,7 +59,7 @@ public class ProductionRunServiceTests(AppFixture app)
     private async Task<Guid> AddProductAsync(Guid runId, string lanes = "1,2")
     {
         var product = await AddAsync(new Product { Code = NewCode(), Name = "Ovos M" });
-        await Runs.AddProductAsync(runId, new ProductionRunProduct { ProductId = product.Id, ProductionState = await StateAsync(ProductionState.Draft), LanesStr = lanes });
+        await Runs.AddProductAsync(runId, new ProductionRunProduct { ProductId = product.Id, ProductionState = await RowAsync<ProductionState>(s => s.Code, ProductionState.Draft), LanesStr = lanes });
         return (await LoadAsync(runId)).ProductionRunProducts.Single(p => p.GetEntity().ProductId == product.Id).Id!.Value;
     }
 
@@ -129,7 +127,6 @@ public class ProductionRunServiceTests(AppFixture app)
         var runId = await NewRunAsync();
         var supplyId = await AddSupplyAsync(runId);
         var productId = await AddProductAsync(runId);
-        await StateAsync(ProductionRunProductModel.InProgressStateCode);
         Assert.Equal("Nenhum lote de produção ativo", (await Assert.ThrowsAsync<Exception>(() => Runs.StartProductAsync(runId, productId))).Message);
         await Runs.ActivateSupplyAsync(runId, supplyId);
         ProductionRunProductModel Product(ProductionRunModel run) => run.ProductionRunProducts.Single(p => p.Id == productId);
@@ -157,7 +154,6 @@ public class ProductionRunServiceTests(AppFixture app)
         await Runs.ActivateSupplyAsync(runId, await AddSupplyAsync(runId));
         await AddProductAsync(runId, lanes: "1");
         await AddProductAsync(runId, lanes: "2");
-        await StateAsync(ProductionRunProductModel.InProgressStateCode);
 
         await Runs.StartAllProductsAsync(runId);
 
@@ -223,9 +219,7 @@ public class ProductionRunServiceTests(AppFixture app)
         var runId = await NewRunAsync();
         await Runs.ActivateSupplyAsync(runId, await AddSupplyAsync(runId));
         var productId = await AddProductAsync(runId);
-        await StateAsync(ProductionRunProductModel.InProgressStateCode);
         await Runs.StartProductAsync(runId, productId);
-        await RowAsync(s => s.Code, new ProductionRunStatus { Code = "finished", Name = "Finalizado", IsActive = false });
         var graderId = (await LoadAsync(runId)).EggGraderId!.Value;
         Assert.Equal(runId, (await Runs.FindUnfinishedByEggGraderIdAsync(graderId))?.Id);
 

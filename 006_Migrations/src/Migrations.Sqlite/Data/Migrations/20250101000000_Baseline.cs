@@ -454,6 +454,10 @@ public partial class Baseline : Migration
             { new Guid("3f2bc49f-006e-4e8e-a2f7-a600417f2c07"), "consumable", "Consumível", DateTime.MinValue, DateTime.MinValue, false },
             { new Guid("c61fd464-a81e-41a7-acf5-726619e7c56f"), "other", "Outro", DateTime.MinValue, DateTime.MinValue, false },
         });
+        migrationBuilder.InsertData("ProductionStates", ["Id", "Code", "Name", "Color", "CreatedAt", "UpdatedAt", "IsDeleted"], new object[,]
+        {
+            { new Guid("9f406db2-7195-4ec2-9d4e-5a6b7c8d9ea5"), "inProgress", "Em Produção", "#2E7D32", DateTime.MinValue, DateTime.MinValue, false },
+        });
         migrationBuilder.InsertData("TerminalScreens", ["Id", "Code", "Name", "IsActive", "CreatedAt", "UpdatedAt", "IsDeleted"], new object[,]
         {
             { new Guid("50e3dfea-b4c4-4480-a2ff-922a7cb7081d"), "production", "Produção", false, DateTime.MinValue, DateTime.MinValue, false },

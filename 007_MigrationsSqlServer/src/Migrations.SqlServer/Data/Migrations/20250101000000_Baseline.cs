@@ -526,10 +526,14 @@ public partial class Baseline : Migration
         migrationBuilder.InsertData("ProductionRunStatuses", ["Id", "Code", "IsActive", "Name"], new object[,]
         {
             { new Guid("47af2dc7-927f-486a-9c40-0f040eb23c46"), "stopped", true, "Parado" },
+            { new Guid("5b0c2f7e-3d51-4a8e-9f0a-1c2d3e4f5a61"), "draft", true, "Rascunho" },
+            { new Guid("6c1d3a8f-4e62-4b9f-8a1b-2d3e4f5a6b72"), "inProgress", true, "Em Progresso" },
+            { new Guid("7d2e4b90-5f73-4ca0-9b2c-3e4f5a6b7c83"), "finished", false, "Finalizado" },
         });
         migrationBuilder.InsertData("ProductionRunSupplyStatuses", ["Id", "Code", "Name"], new object[,]
         {
             { new Guid("43695911-35ec-497d-9bfe-2089bf768ae6"), "active", "Ativo" },
+            { new Guid("8e3f5ca1-6084-4db1-8c3d-4f5a6b7c8d94"), "waiting", "Em Espera" },
         });
         migrationBuilder.InsertData("ProductionStates", ["Id", "Code", "Color", "Name"], new object[,]
         {
@@ -537,6 +541,7 @@ public partial class Baseline : Migration
             { new Guid("8c5f1415-fd8c-41bf-afb4-01ab19cd724b"), "draft", "#A0AEC0", "Rascunho" },
             { new Guid("181ea5e8-6161-449d-abd2-e92a87bf876d"), "confirmed", "#1976D2", "Confirmado" },
             { new Guid("fb27836c-0f0d-4be2-a23e-8f85db834cca"), "paused", "#6C757D", "Pausado" },
+            { new Guid("9f406db2-7195-4ec2-9d4e-5a6b7c8d9ea5"), "inProgress", "#2E7D32", "Em Produção" },
         });
         migrationBuilder.InsertData("TerminalScreens", ["Id", "Code", "IsActive", "Name"], new object[,]
         {

@@ -36,7 +36,11 @@ namespace Migrations.Sqlite.Data.Migrations
             migrationBuilder.InsertData(
                 table: "ProductionRunSupplyStatuses",
                 columns: new[] { "Id", "Code", "Name", "CreatedAt", "UpdatedAt", "IsDeleted" },
-                values: new object[] { new Guid("43695911-35ec-497d-9bfe-2089bf768ae6"), "active", "Ativo", DateTime.MinValue, DateTime.MinValue, false });
+                values: new object[,]
+                {
+                    { new Guid("43695911-35ec-497d-9bfe-2089bf768ae6"), "active", "Ativo", DateTime.MinValue, DateTime.MinValue, false },
+                    { new Guid("8e3f5ca1-6084-4db1-8c3d-4f5a6b7c8d94"), "waiting", "Em Espera", DateTime.MinValue, DateTime.MinValue, false }
+                });
         }
 
         /// <inheritdoc />

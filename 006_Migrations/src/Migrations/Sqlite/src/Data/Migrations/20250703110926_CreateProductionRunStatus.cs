@@ -29,6 +29,16 @@ namespace Migrations.Sqlite.Data.Migrations
                 {
                     table.PrimaryKey("PK_ProductionRunStatuses", x => x.Id);
                 });
+
+            migrationBuilder.InsertData(
+                table: "ProductionRunStatuses",
+                columns: new[] { "Id", "Code", "Name", "IsActive", "CreatedAt", "UpdatedAt", "IsDeleted" },
+                values: new object[,]
+                {
+                    { new Guid("5b0c2f7e-3d51-4a8e-9f0a-1c2d3e4f5a61"), "draft", "Rascunho", true, DateTime.MinValue, DateTime.MinValue, false },
+                    { new Guid("6c1d3a8f-4e62-4b9f-8a1b-2d3e4f5a6b72"), "inProgress", "Em Progresso", true, DateTime.MinValue, DateTime.MinValue, false },
+                    { new Guid("7d2e4b90-5f73-4ca0-9b2c-3e4f5a6b7c83"), "finished", "Finalizado", false, DateTime.MinValue, DateTime.MinValue, false }
+                });
         }
     }
 }
