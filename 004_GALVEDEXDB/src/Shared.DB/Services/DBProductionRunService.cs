@@ -1,9 +1,13 @@
+using Data.Entities.Enums;
 using Microsoft.EntityFrameworkCore;
 using Shared.Common.Entities;
+using Shared.Common.Enums;
 using Shared.Common.Exceptions;
+using Shared.Common.Filters;
 using Shared.Common.Helpers;
 using Shared.Common.Models;
 using Shared.Common.Services;
+using Shared.Common.ValueObjects;
 using Shared.Data.DbContexts;
 using Shared.DB.Interfaces;
 using Shared.DB.Repositories;
@@ -23,6 +27,7 @@ public partial class DBProductionRunService
     private static readonly SemaphoreSlim _saveGate = new(1, 1);
 
     private readonly IDocumentService _documentService;
+    private readonly IInventoryService _inventoryService;
     private readonly ILocationService _locationService;
     private readonly ILotService _lotService;
     private readonly IProductService _productService;
@@ -40,6 +45,7 @@ public partial class DBProductionRunService
         IRepository<ProductionRun> productionRunRepository,
         IEntityEventStore entityEventStore,
         IDocumentService documentService,
+        IInventoryService inventoryService,
         ILocationService locationService,
         ILotService lotService,
         IProductService productService,
@@ -54,6 +60,7 @@ public partial class DBProductionRunService
     ) : base(dbContext, productionRunRepository, entityEventStore)
     {
         _documentService = documentService;
+        _inventoryService = inventoryService;
         _locationService = locationService;
         _lotService = lotService;
         _productService = productService;
@@ -411,21 +418,280 @@ public partial class DBProductionRunService
 
     #endregion
 
-    #region Left for the box, byproduct and replenishment jobs
+    #region Boxes
 
+    /// <summary>A box of the product (found by its GTIN) labelled in the batch with a simulated code, not confirmed yet.</summary>
+    public Task<string> ReportBoxLabeledSimulatedAsync(Guid productionRunId, Guid productionBatchId, string gtin) =>
+        ChangeAsync(productionRunId, async productionRun =>
+        {
+            var productionRunProductBatch = FindProductBatch(productionRun, productionBatchId, gtin);
+            var box = new ProductionRunBoxModel(new ProductionRunBox { BoxCode = await _productionRunBoxRepository.GetNextSimulatedBoxCodeAsync() }, productionRunProductBatch);
+            productionRunProductBatch.ProductionRunBoxes.Add(box);
+            Label(box);
+            return box.BoxCode;
+        });
+
+    /// <summary>Labels that many boxes ahead (simulated codes), all or none; the grader confirms them as it reads them.</summary>
+    public async Task<List<string>> PreprintBoxesAsync(Guid productionRunId, Guid productionBatchId, string gtin, int quantity)
+    {
+        using var transaction = _dbContext.Database.CurrentTransaction == null ? await _dbContext.Database.BeginTransactionAsync() : null;
+        var boxCodes = new List<string>();
+        for (var i = 0; i < quantity; i++)
+        {
+            boxCodes.Add(await ReportBoxLabeledSimulatedAsync(productionRunId, productionBatchId, gtin));
+        }
+        if (transaction is not null) { await transaction.CommitAsync(); }
+        return boxCodes;
+    }
+
+    /// <summary>
+    /// Confirms the box <paramref name="createBox"/> gives in the batch, for the run's product with the GTIN: the box
+    /// already labelled under that code, or else the new one, labelled now. The product counts what it reported and
+    /// made: a box holds one packaging of it (one unit without packaging).
+    /// </summary>
     private Task<string> ConfirmBoxCoreAsync(Guid productionRunId, Guid productionBatchId, string gtin,
-        Func<ProductionRunProductBatchModel, Task<ProductionRunBoxModel>> createBox) => throw new NotImplementedException();
+        Func<ProductionRunProductBatchModel, Task<ProductionRunBoxModel>> createBox) =>
+        ChangeAsync(productionRunId, async productionRun =>
+        {
+            var productionRunProductBatch = FindProductBatch(productionRun, productionBatchId, gtin);
+            var box = await createBox(productionRunProductBatch);
+            var labeled = productionRunProductBatch.ProductionRunBoxes.FirstOrDefault(b => b.BoxCode == box.BoxCode);
+            if (labeled is null)
+            {
+                productionRunProductBatch.ProductionRunBoxes.Add(box);
+            }
+            box = labeled ?? box;
+            if (box.IsConfirmed)
+            {
+                throw new Exception($"Caixa {box.BoxCode} já confirmada");
+            }
+            if (box.LabeledAt is null)
+            {
+                Label(box);
+            }
+            box.IsConfirmed = true;
+            productionRunProductBatch.ProductionRunProduct.GetEntity().Quantity += UnitsPerBox(productionRunProductBatch.ProductionRunProduct);
+            return box.BoxCode;
+        });
 
+    private static void Label(ProductionRunBoxModel box)
+    {
+        box.LabeledAt = DateTime.Now;
+        var product = box.ProductionRunProductBatch.ProductionRunProduct;
+        product.GetEntity().ReportedQuantity += UnitsPerBox(product);
+    }
+
+    private static decimal UnitsPerBox(ProductionRunProductModel product) =>
+        product.GetEntity().ProductPackaging is { Quantity: > 0 } packaging ? packaging.Quantity : 1;
+
+    /// <summary>The batch's share of the run's product whose packaging (or, without one, the product) has the GTIN; a product in production first.</summary>
+    private static ProductionRunProductBatchModel FindProductBatch(ProductionRunModel productionRun, Guid productionBatchId, string gtin) =>
+        productionRun.ProductionRunProducts
+            .Where(p => (p.GetEntity().ProductPackaging is { } packaging ? packaging.GTIN : p.GetEntity().Product?.GTIN) == gtin)
+            .OrderByDescending(p => p.ProductionState?.Code == ProductionRunProductModel.InProgressStateCode)
+            .SelectMany(p => p.ProductionRunProductBatches)
+            .FirstOrDefault(b => b.ProductionBatchId == productionBatchId)
+        ?? throw new Exception($"Nenhum produto com o GTIN {gtin} no lote de produção");
+
+    #endregion
+
+    #region Production batch document
+
+    /// <summary>
+    /// Confirms the batch's finished products: its "Lote de Produção" document (made now if it has none) takes each
+    /// product's confirmed boxes into the run's destination location, in the product's lot of the batch.
+    /// </summary>
+    public Task ConfirmBatchFinishedProductsAsync(Guid productionRunId, Guid productionBatchId) =>
+        ChangeAsync(productionRunId, async productionRun =>
+        {
+            var productionBatch = FindBatch(productionRun, productionBatchId);
+            if (productionBatch.GetEntity().FinishedGoodsConfirmed)
+            {
+                throw new Exception("Produto acabado do lote já confirmado");
+            }
+            var destinationId = productionRun.GetEntity().DestinationLocationId ?? throw new Exception("Produção sem local de destino");
+            var document = await GetProductionBatchDocumentAsync(productionBatch) ?? await NewProductionBatchDocumentAsync(productionRun, productionBatch);
+            foreach (var productBatch in productionRun.ProductionRunProducts.SelectMany(p => p.ProductionRunProductBatches).Where(b => b.ProductionBatchId == productionBatchId))
+            {
+                var boxes = productBatch.ProductionRunBoxes.Count(b => b.IsConfirmed);
+                if (boxes == 0)
+                {
+                    continue;
+                }
+                var productionRunProduct = productBatch.ProductionRunProduct.GetEntity();
+                var product = productionRunProduct.Product ?? throw new Exception("Produto não encontrado");
+                var line = GetOrCreateLine(document, DocumentLineType.FinishedProduct, product, product.UOMId);
+                var allocation = await GetOrCreateAllocationAsync(line, product, productionBatch, destinationId, productionRunProduct.ProductPackagingId);
+                allocation.Quantity += boxes * UnitsPerBox(productBatch.ProductionRunProduct);
+                line.RecalculateQuantity();
+            }
+            productionBatch.GetEntity().FinishedGoodsConfirmed = true;
+            await _documentService.SaveDocumentAsync(document.GetEntity());
+        });
+
+    private async Task<DocumentModel> NewProductionBatchDocumentAsync(ProductionRunModel productionRun, ProductionBatchModel productionBatch)
+    {
+        var batch = productionBatch.GetEntity();
+        var series = batch.Series ?? await _seriesHelperService.DeduceProductionSeriesAsync(productionRun.EggGraderId!.Value);
+        return new DocumentModel(new Document
+        {
+            DocumentTypeId = DocumentType.LPId,
+            DocumentStatusId = DocumentStatus.InProgressId,
+            SeriesId = series.Id,
+            Date = batch.ProductionDate,
+            ProductionBatchId = batch.Id,
+            EggGraderId = productionRun.EggGraderId,
+            OriginLocationId = productionRun.GetEntity().OriginLocationId,
+            DestinationLocationId = productionRun.GetEntity().DestinationLocationId
+        });
+    }
+
+    private static DocumentLineModel GetOrCreateLine(DocumentModel document, DocumentLineType documentLineType, Product product, Guid? uomId)
+    {
+        var line = document.DocumentLines.FirstOrDefault(l => l.DocumentLineType == documentLineType && l.ProductId == product.Id);
+        if (line is null)
+        {
+            line = new DocumentLineModel(new DocumentLine { DocumentLineType = documentLineType, Product = product, Quantity = 0m });
+            line.SelectedUomOption = line.UomOptions.FirstOrDefault(u => u.Uom.Id == uomId) ?? line.UomOptions.FirstOrDefault();
+            document.DocumentLines.Add(line);
+        }
+        return line;
+    }
+
+    /// <summary>The line's allocation of the batch into the location, made (empty, in the product's lot of the batch) when missing.</summary>
+    private async Task<DocumentLineAllocationModel> GetOrCreateAllocationAsync(DocumentLineModel line, Product product, ProductionBatchModel productionBatch,
+        Guid locationId, Guid? productPackagingId = null)
+    {
+        var allocation = line.DocumentLineAllocations.FirstOrDefault(a => a.GetEntity().ProductionBatchId == productionBatch.Id
+            && a.GetEntity().DestinationLocationId == locationId && a.GetEntity().ProductPackagingId == productPackagingId);
+        if (allocation is null)
+        {
+            var lot = await GetOrCreateBatchLotAsync(productionBatch.GetEntity(), product);
+            allocation = new DocumentLineAllocationModel(new DocumentLineAllocation
+            {
+                ProductId = product.Id,
+                ProductPackagingId = productPackagingId,
+                UOMId = product.UOMId,
+                MainUOMId = product.UOMId,
+                UOMToMainNumerator = 1,
+                UOMToMainDenominator = 1,
+                DestinationLocationId = locationId,
+                LotId = lot.Id,
+                Lot = lot,
+                ProductionBatchId = productionBatch.Id
+            }, line);
+            line.DocumentLineAllocations.Add(allocation);
+        }
+        return allocation;
+    }
+
+    /// <summary>
+    /// The product's lot of the batch, with the batch's code, eggs and dates; its id comes from the batch and the
+    /// product, so it is found again.
+    /// </summary>
+    private async Task<Lot> GetOrCreateBatchLotAsync(ProductionBatch batch, Product product)
+    {
+        var id = Uuid5Util.Generate($"{batch.BatchCode}/{product.Id}");
+        if (await _lotService.FindByIdAsync(id) is { } existing)
+        {
+            return existing;
+        }
+        var lot = new Lot
+        {
+            Id = id,
+            Code = batch.BatchCode,
+            LotTypeId = product.ProductType?.LotTypeId,
+            ProductId = product.Id,
+            SeriesId = batch.SeriesId,
+            ProductionBatchId = batch.Id,
+            EggProductionSystemId = batch.EggProductionSystemId ?? batch.EggProductionSystem?.Id,
+            EggProducerCode = batch.EggProducerCode,
+            LayDate = batch.LayDate,
+            ProductionDate = batch.ProductionDate,
+            BestBeforeDate = batch.BestBeforeDate,
+            PackingCenterLocationId = batch.PackingCenterLocationId ?? batch.PackingCenterLocation?.Id
+        };
+        await EntityWriter.SaveAsync(_dbContext, () => EntityWriter.Stage(_dbContext, lot, isNew: true));
+        return lot;
+    }
+
+    /// <summary>The byproduct's allocation of the batch into the location (dirty eggs: production; cracked: breakage loss).</summary>
     private Task<DocumentLineAllocationModel> GetOrCreateByproductAllocation(DocumentLineModel documentLine, Product product, DocumentModel document,
-        ProductionBatchModel productionBatch, Location location) => throw new NotImplementedException();
+        ProductionBatchModel productionBatch, Location location) =>
+        GetOrCreateAllocationAsync(documentLine, product, productionBatch, location.Id!.Value);
 
-    private Task AllocateByproductEggInputsAsync(ProductionRunModel productionRun, DocumentModel document, ProductionBatchModel productionBatch,
-        ProductionRunSupplyModel productionRunSupply, UOM baseUnitUom, Location location, decimal quantity, Lot outputLot) => throw new NotImplementedException();
+    /// <summary>
+    /// Records that the quantity (in base units) of the supply's eggs became the byproduct's lot: an egg input line of
+    /// the raw-egg product of the batch's egg production system, whose allocation of the supply's lot has the output lot.
+    /// It moves no stock.
+    /// </summary>
+    private async Task AllocateByproductEggInputsAsync(ProductionRunModel productionRun, DocumentModel document, ProductionBatchModel productionBatch,
+        ProductionRunSupplyModel productionRunSupply, UOM baseUnitUom, Location location, decimal quantity, Lot outputLot)
+    {
+        var rawEgg = (await _productService.GetRawEggProductsWithDefectAsync(productionBatch.EggProductionSystem!.Id!.Value, ProductUtil.MinimalIncludes))
+                     .FirstOrDefault(p => p.EggDefectId == null)
+                     ?? throw new Exception("Não foi possivel identificar o produto de Ovos Frescos");
+        var line = GetOrCreateLine(document, DocumentLineType.EggInputComponent, rawEgg, baseUnitUom.Id);
+        var allocation = line.DocumentLineAllocations.FirstOrDefault(a => a.GetEntity().OutputLotId == outputLot.Id && a.GetEntity().LotId == productionRunSupply.LotId);
+        if (allocation is null)
+        {
+            allocation = new DocumentLineAllocationModel(new DocumentLineAllocation
+            {
+                ProductId = rawEgg.Id,
+                UOMId = baseUnitUom.Id,
+                LotId = productionRunSupply.LotId,
+                OutputLotId = outputLot.Id,
+                ProductionBatchId = productionBatch.Id
+            }, line);
+            line.DocumentLineAllocations.Add(allocation);
+        }
+        allocation.Quantity += quantity;
+        line.RecalculateQuantity();
+    }
+
+    #endregion
+
+    #region Replenishments
+
+    /// <summary>Moves the stock (a replenishment at the production) to the location given.</summary>
+    public Task ReturnReplenishmentAsync(Guid productionRunId, StockLevelReference stockLevelReference, decimal quantity, Guid destinationLocationId) =>
+        ChangeAsync(productionRunId, async productionRun =>
+        {
+            var series = await _seriesHelperService.DeduceProductionSeriesAsync(productionRun.EggGraderId!.Value);
+            await _documentService.SaveDocumentAsync(await _stockMovementHelperService.CreateMSDocumentAsync(series, stockLevelReference, quantity, destinationLocationId));
+        });
+
+    /// <summary>Moves every handling unit in stock at the run's origin location back to the location it came from.</summary>
+    public Task ReturnAllReplenishmentsAsync(Guid productionRunId) =>
+        ChangeAsync(productionRunId, async productionRun =>
+        {
+            var originId = productionRun.GetEntity().OriginLocationId ?? throw new Exception("Produção sem local de origem");
+            var series = await _seriesHelperService.DeduceProductionSeriesAsync(productionRun.EggGraderId!.Value);
+            var stockLevels = await _inventoryService.GetStockLevelsAsync(new InventoryFilter { LocationIds = [originId], HasHandlingUnit = true, IncludeVirtual = true }, true, false);
+            foreach (var stockLevel in stockLevels.Where(l => l.Quantity > 0))
+            {
+                var history = await _inventoryService.GetStockHistoryAsync(new InventoryFilter
+                {
+                    HandlingUnitId = stockLevel.HandlingUnit!.Id, LotId = stockLevel.Lot?.Id, ProductIds = [stockLevel.Product.Id!.Value]
+                });
+                var cameFrom = history.LastOrDefault(m => m.LocationId != originId && m.Direction == StockMovementDirection.Out)
+                               ?? throw new Exception($"Não é possível determinar o local de origem do volume {stockLevel.HandlingUnit.HandlingUnitIdentifier}");
+                await _documentService.SaveDocumentAsync(await _stockMovementHelperService.CreateMSDocumentAsync(
+                    series, StockLevelReference.FromStockLevel(stockLevel), stockLevel.Quantity, cameFrom.LocationId!.Value));
+            }
+        });
 
     #endregion
 
     /// <summary>Loads the run, lets the change work on its model and saves it, one change at a time and in one transaction.</summary>
-    private async Task ChangeAsync(Guid productionRunId, Func<ProductionRunModel, Task> change)
+    private Task ChangeAsync(Guid productionRunId, Func<ProductionRunModel, Task> change) =>
+        ChangeAsync(productionRunId, async productionRun =>
+        {
+            await change(productionRun);
+            return true;
+        });
+
+    private async Task<TResult> ChangeAsync<TResult>(Guid productionRunId, Func<ProductionRunModel, Task<TResult>> change)
     {
         await _saveGate.WaitAsync();
         try
@@ -436,9 +702,10 @@ public partial class DBProductionRunService
                 var productionRun = await FindByIdAsync(productionRunId, ProductionRunUtil.Includes)
                                     ?? throw new ProductionRunNotFoundException("ProductionRun not found.");
                 var productionRunModel = new ProductionRunModel(productionRun);
-                await change(productionRunModel);
+                var result = await change(productionRunModel);
                 await SaveAsync(productionRunModel.GetEntity());
                 if (transaction is not null) { await transaction.CommitAsync(); }
+                return result;
             }
             catch
             {

@@ -1,4 +1,5 @@
 using Shared.Common.Entities;
+using Shared.Common.ValueObjects;
 
 namespace Shared.Interfaces;
 
@@ -24,4 +25,16 @@ public interface IProductionRunService
 
     Task SetBatchAwaitingConfirmationAsync(Guid productionRunId, Guid productionBatchId, bool isAwaitingConfirmation);
     Task FinishBatchAsync(Guid productionRunId, Guid productionBatchId);
+    Task ConfirmBatchFinishedProductsAsync(Guid productionRunId, Guid productionBatchId);
+    Task ConfirmSupplyBatchAsync(Guid productionRunId, Guid productionBatchId, Guid productionRunSupplyBatchId, decimal crackedQuantity, decimal dirtyQuantity);
+
+    Task<Guid> ConfirmBoxAsync(Guid eggGraderId, string productionBatchCode, string gtin, string boxCode);
+    Task<string> ConfirmBoxManualAsync(Guid productionRunId, Guid productionBatchId, string gtin);
+    Task<string> ConfirmBoxSimulatedAsync(Guid productionRunId, Guid productionBatchId, string gtin);
+    Task<string> ReportBoxLabeledSimulatedAsync(Guid productionRunId, Guid productionBatchId, string gtin);
+    Task<List<string>> PreprintBoxesAsync(Guid productionRunId, Guid productionBatchId, string gtin, int quantity);
+
+    Task AddReplenishmentAsync(Guid productionRunId, StockLevelReference stockLevelReference, decimal quantity);
+    Task ReturnReplenishmentAsync(Guid productionRunId, StockLevelReference stockLevelReference, decimal quantity, Guid destinationLocationId);
+    Task ReturnAllReplenishmentsAsync(Guid productionRunId);
 }
