@@ -121,6 +121,10 @@ public class ProductionBoxTests(AppFixture app)
         Assert.Equal((7m, 5m), (dirtyStock.Quantity, crackedStock.Quantity));
         Assert.NotEqual(dirtyStock.Lot!.Id, crackedStock.Lot!.Id);
         Assert.All(new[] { dirtyStock.Lot, crackedStock.Lot }, lot => Assert.Equal((_production.BatchId, "0PT1"), (lot.ProductionBatchId, lot.EggProducerCode)));
+        var document = (await _production.Get<IDocumentService>().GetAllAsync(new DocumentFilter { DocumentTypeId = DocumentType.LPId }, ["DocumentLines.DocumentLineAllocations"]))
+            .Single(d => d.ProductionBatchId == _production.BatchId);
+        var eggInputs = document.DocumentLines.Where(l => l.DocumentLineType == DocumentLineType.EggInputComponent).SelectMany(l => l.DocumentLineAllocations);
+        Assert.Equal(new[] { (dirtyStock.Lot.Id, 7m), (crackedStock.Lot.Id, 5m) }.OrderBy(i => i.Item2), eggInputs.Select(a => (a.OutputLotId, a.Quantity)).OrderBy(i => i.Item2));
     }
 }
 
