@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using Shared.Common.Entities;
 using Shared.Util;
 
@@ -6,4 +7,9 @@ namespace Shared.Common.Models;
 public class EggGraderModel(EggGrader eggGrader) : BaseEntityModel<EggGrader>(eggGrader)
 {
     public List<LaneGroup> LaneGroups => EggGraderUtil.ParseZoneLaneMappings(_entity.NumTracks, _entity.TrackGroupLaneMappingStr);
+
+    public bool HasAccumulator => _entity.HasAccumulator;
+
+    public ObservableCollection<EggGraderEquipmentModel> EggGraderEquipments { get; } =
+        new((eggGrader.EggGraderEquipments ?? []).Select(e => new EggGraderEquipmentModel(e)));
 }

@@ -9,7 +9,7 @@ using Shared.Common.Filters;
 using Shared.Common.Models;
 using Shared.Common.Services;
 using Shared.Common.ValueObjects;
-using Shared.Data.Entities.Enums;
+using Data.Entities.Enums;
 using Shared.Util;
 using Shared.Events;
 using Shared.Events.Interfaces;

@@ -40,4 +40,25 @@ public class ProductionBatchModel(ProductionBatch productionBatch, ProductionRun
         (supply.EggProductionSystemId ?? supply.EggProductionSystem?.Id) != (_entity.EggProductionSystemId ?? _entity.EggProductionSystem?.Id)
         || supply.EggProducerCode != _entity.EggProducerCode
         || supply.LayDate?.Date != _entity.LayDate?.Date;
+
+    public string BatchCode => _entity.BatchCode;
+    public string TradeLotCode => _entity.TradeLotCode;
+    public DateTime ProductionDate => _entity.ProductionDate;
+    public DateTime? StartDateTime => _entity.StartDateTime;
+    public DateTime? BestBeforeDate => _entity.BestBeforeDate;
+    public Location? PackingCenterLocation => _entity.PackingCenterLocation;
+    public bool FinishedGoodsConfirmed => _entity.FinishedGoodsConfirmed;
+    public bool IsAwaitingFinishedProductsConfirmation => IsAwaitingConfirmation && !FinishedGoodsConfirmed;
+
+    public IEnumerable<ProductionRunProductBatchModel> ProductionRunProductBatches =>
+        ProductionRun.ProductionRunProducts
+            .SelectMany(p => p.ProductionRunProductBatches)
+            .Where(b => Id != null && b.ProductionBatchId == Id);
+
+    /// <summary>Byproducts (cracked or dirty eggs) were counted from the batch's supplies.</summary>
+    public bool HasAnyProductionRunSupplyBatchWithOutput =>
+        ProductionRunSupplyBatches.Any(b => b.CrackedQuantity > 0 || b.DirtyQuantity > 0);
+
+    /// <summary>The grader labeled boxes of the batch.</summary>
+    public bool HasAnyProductionRunProductBatchWithOutput => ProductionRunProductBatches.Any(b => b.ReportedQuantity > 0);
 }

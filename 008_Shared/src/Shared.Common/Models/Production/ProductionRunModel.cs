@@ -21,6 +21,9 @@ public class ProductionRunModel : BaseEntityModel<ProductionRun>
     {
         Track(ProductionBatches, ActiveProductionBatches, b => b.IsActive);
         Track(ProductionRunSupplies, ActiveProductionRunSupplies, s => s.IsActive);
+        Track(ProductionRunProducts, ActiveProductionRunProducts, p => p.IsActive);
+        Forward(ProductionRunProducts, (sender, e) => ProductionRunProductPropertyChanged?.Invoke(sender, e));
+        Forward(ProductionRunSupplies, (sender, e) => ProductionRunSupplyPropertyChanged?.Invoke(sender, e));
 
         SyncCollection(productionRun.ProductionBatches, ProductionBatches, e => new ProductionBatchModel(e, this));
         SyncCollection(productionRun.ProductionRunSupplies, ProductionRunSupplies, e => new ProductionRunSupplyModel(e, this));
@@ -125,6 +128,74 @@ public class ProductionRunModel : BaseEntityModel<ProductionRun>
             foreach (T item in e.NewItems ?? Array.Empty<T>())
                 item.PropertyChanged += OnItemChanged;
             Refresh();
+        };
+    }
+
+    public ObservableCollection<ProductionRunProductModel> ActiveProductionRunProducts { get; } = [];
+
+    /// <summary>A property of one of the run's products or supplies changed (sender: that product or supply).</summary>
+    public event PropertyChangedEventHandler? ProductionRunProductPropertyChanged;
+    public event PropertyChangedEventHandler? ProductionRunSupplyPropertyChanged;
+
+    public Guid? OriginLocationId => _entity.OriginLocationId;
+    public Location? DestinationLocation => _entity.DestinationLocation;
+
+    /// <summary>The lane groups that supplies feed: the lanes a product can be packed on.</summary>
+    public List<LaneGroup> GetSupplyChannels() => LaneGroups.Where(g => SuppliesInScope([g]).Any()).ToList();
+
+    /// <summary>The supply that feeds the product's lanes: an active one first.</summary>
+    public ProductionRunSupplyModel? GetSupplyForProduct(ProductionRunProductModel productionRunProduct) =>
+        GetCurrentSuppliesForLanes(productionRunProduct.Lanes).OrderByDescending(s => s.IsActive).ThenBy(s => s.SortOrder).FirstOrDefault();
+
+    /// <summary>The supplies queued for the next batch of their scope.</summary>
+    public IEnumerable<ProductionRunSupplyModel> GetNextProductionRunSupplies() => ProductionRunSupplies.Where(s => s.IsNext);
+
+    /// <summary>The supplies on the tracks now.</summary>
+    public IEnumerable<ProductionRunSupplyModel> GetCurrentProductionRunSupplies() => ActiveProductionRunSupplies;
+
+    public List<EggProductionSystem> GetAllEggProductionSystems() => DistinctEggProductionSystems(ProductionRunSupplies);
+
+    public List<ProductionBatchModel> GetActiveProductionBatchesForTracks(IEnumerable<int> tracks) =>
+        ActiveBatchesOf(ProductionRunSupplies.Where(s => s.Tracks.Intersect(tracks).Any()));
+
+    /// <summary>What the eggs of the active batches of the scope share.</summary>
+    public List<ProductionBatchGrouping> GetCurrentBatchGroupingsForScope(List<LaneGroup> laneGroups) =>
+        ActiveBatchesOf(SuppliesInScope(laneGroups)).Select(Grouping).Distinct().ToList();
+
+    /// <summary>The egg production systems of the supplies queued for the scope's next batch.</summary>
+    public List<EggProductionSystem> GetNextEggProductionSystemsForScope(List<LaneGroup> laneGroups) =>
+        DistinctEggProductionSystems(SuppliesInScope(laneGroups).Where(s => s.IsNext));
+
+    /// <summary>The waiting supply to activate next: those of the current batch before those queued for the next, in their order.</summary>
+    public ProductionRunSupplyModel? GetFirstWaitingSupply() => FirstWaiting(ProductionRunSupplies);
+
+    public ProductionRunSupplyModel? GetFirstWaitingSupplyForScope(List<LaneGroup> laneGroups) => FirstWaiting(SuppliesInScope(laneGroups));
+
+    private static ProductionRunSupplyModel? FirstWaiting(IEnumerable<ProductionRunSupplyModel> supplies) =>
+        supplies.Where(s => s.ProductionRunSupplyStatus?.Code == ProductionRunSupplyStatus.Waiting)
+            .OrderBy(s => s.IsNext).ThenBy(s => s.SortOrder).FirstOrDefault();
+
+    private List<ProductionBatchModel> ActiveBatchesOf(IEnumerable<ProductionRunSupplyModel> supplies)
+    {
+        var scope = supplies.ToHashSet();
+        return ActiveProductionBatches.Where(b => b.ProductionRunSupplyBatches.Any(sb => scope.Contains(sb.ProductionRunSupply))).ToList();
+    }
+
+    private static ProductionBatchGrouping Grouping(ProductionBatchModel batch) =>
+        new(batch.EggProductionSystem?.Code ?? 0, batch.GetEntity().LayDate, batch.GetEntity().EggProducerCode);
+
+    private static List<EggProductionSystem> DistinctEggProductionSystems(IEnumerable<ProductionRunSupplyModel> supplies) =>
+        supplies.Select(s => s.EggProductionSystem).OfType<EggProductionSystem>().DistinctBy(e => e.Id).ToList();
+
+    // Raises "changed" with the item as sender when a property of one of the items, present or to come, changes.
+    private static void Forward<T>(ObservableCollection<T> items, PropertyChangedEventHandler changed) where T : INotifyPropertyChanged
+    {
+        items.CollectionChanged += (_, e) =>
+        {
+            foreach (T item in e.OldItems ?? Array.Empty<T>())
+                item.PropertyChanged -= changed;
+            foreach (T item in e.NewItems ?? Array.Empty<T>())
+                item.PropertyChanged += changed;
         };
     }
 }

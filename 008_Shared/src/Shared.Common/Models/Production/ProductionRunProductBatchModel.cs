@@ -16,4 +16,13 @@ public class ProductionRunProductBatchModel : BaseEntityModel<ProductionRunProdu
     }
 
     public Guid? ProductionBatchId => _entity.ProductionBatchId;
+
+    public ProductionBatchModel? ProductionBatch =>
+        ProductionBatchId is null ? null : ProductionRunProduct.ProductionRun.ProductionBatches.FirstOrDefault(b => b.Id == ProductionBatchId);
+
+    /// <summary>Boxes confirmed.</summary>
+    public decimal Quantity => _entity.ProductionRunBoxes.Count(b => b.IsConfirmed);
+
+    /// <summary>Boxes the grader labeled.</summary>
+    public decimal ReportedQuantity => _entity.ProductionRunBoxes.Count;
 }

@@ -42,6 +42,7 @@ public class ProductionRunProductModel : BaseEntityModel<ProductionRunProduct>
             OnPropertyChanged(nameof(CanStart));
             OnPropertyChanged(nameof(CanPause));
             OnPropertyChanged(nameof(CanFinish));
+            OnPropertyChanged(nameof(IsActive));
         }
     }
 
@@ -61,4 +62,67 @@ public class ProductionRunProductModel : BaseEntityModel<ProductionRunProduct>
     public bool CanStart => ProductionState?.Code is Entities.ProductionState.Draft or PausedStateCode;
     public bool CanPause => ProductionState?.Code == InProgressStateCode;
     public bool CanFinish => !IsFinished;
+
+    public Guid? ProductionRunId => _entity.ProductionRunId;
+
+    /// <summary>Products not finished are the run's active ones.</summary>
+    public bool IsActive => !IsFinished;
+
+    /// <summary>Sort key of the state: in progress first, then paused, draft and finished.</summary>
+    public int StateSortOrder => ProductionState?.Code switch
+    {
+        InProgressStateCode => 3,
+        PausedStateCode => 2,
+        Entities.ProductionState.Draft => 1,
+        _ => 0
+    };
+
+    public Product? Product
+    {
+        get => _entity.Product;
+        set
+        {
+            SetProperty(_entity.Product, value, _entity, (u, n) => u.Product = n);
+            _entity.ProductId = value?.Id;
+        }
+    }
+
+    public ProductPackaging? ProductPackaging
+    {
+        get => _entity.ProductPackaging;
+        set
+        {
+            SetProperty(_entity.ProductPackaging, value, _entity, (u, n) => u.ProductPackaging = n);
+            _entity.ProductPackagingId = value?.Id;
+        }
+    }
+
+    /// <summary>The packaging the product changes to once the replenishments it needs are in.</summary>
+    public ProductPackaging? NextProductPackaging
+    {
+        get => _entity.NextProductPackaging;
+        set
+        {
+            SetProperty(_entity.NextProductPackaging, value, _entity, (u, n) => u.NextProductPackaging = n);
+            _entity.NextProductPackagingId = value?.Id;
+        }
+    }
+
+    public ProductBOM? BOM
+    {
+        get => _entity.BOM;
+        set
+        {
+            SetProperty(_entity.BOM, value, _entity, (u, n) => u.BOM = n);
+            _entity.BOMId = value?.Id;
+        }
+    }
+
+    private bool _hasReplenishments;
+    /// <summary>Whether the replenishments the product needs are in (set by the screens).</summary>
+    public bool HasReplenishments
+    {
+        get => _hasReplenishments;
+        set => SetProperty(ref _hasReplenishments, value);
+    }
 }
