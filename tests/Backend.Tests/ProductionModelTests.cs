@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using Shared.Common.Entities;
 using Shared.Common.Models;
 
@@ -46,12 +45,12 @@ public class ProductionModelTests
     }
 
     [Fact]
-    public void FirstWaitingSupply_IsOneOfTheCurrentBatchBeforeThoseQueuedForTheNext_InTheirOrder_WithinTheScope()
+    public void FirstWaitingSupply_IsOneOfTheCurrentBatchBeforeThoseQueuedForTheNext_InTheirOrder_WithinTheScope_AndAProductsSupplyAnActiveOne()
     {
         var entity = Run();
         entity.ProductionRunSupplies =
         [
-            Supply("1", Active), Supply("2", Waiting, sortOrder: 0, isNext: true), Supply("1", Waiting, sortOrder: 2),
+            Supply("1", Active, sortOrder: 9), Supply("2", Waiting, sortOrder: 0, isNext: true), Supply("1", Waiting, sortOrder: 2),
             Supply("2", Waiting, sortOrder: 1), Supply("3", Waiting, sortOrder: 0)
         ];
         var run = new ProductionRunModel(entity);
@@ -60,6 +59,7 @@ public class ProductionModelTests
 
         Assert.Same(supplies[3], run.GetFirstWaitingSupplyForScope(firstGroup));
         Assert.Same(supplies[4], run.GetFirstWaitingSupply());
+        Assert.Same(supplies[0], run.GetSupplyForProduct(new ProductionRunProductModel(new ProductionRunProduct { LanesStr = "2" }, run)));
 
         supplies[2].SortOrder = supplies[3].SortOrder = 5;
         Assert.Same(supplies[2], run.GetFirstWaitingSupplyForScope(firstGroup));

@@ -143,9 +143,10 @@ public class ProductionRunModel : BaseEntityModel<ProductionRun>
     /// <summary>The lane groups that supplies feed: the lanes a product can be packed on.</summary>
     public List<LaneGroup> GetSupplyChannels() => LaneGroups.Where(g => SuppliesInScope([g]).Any()).ToList();
 
-    /// <summary>The supply that feeds the product's lanes: an active one first.</summary>
+    /// <summary>The supply that feeds the product's lanes (any of the run's when it has none): an active one first.</summary>
     public ProductionRunSupplyModel? GetSupplyForProduct(ProductionRunProductModel productionRunProduct) =>
-        GetCurrentSuppliesForLanes(productionRunProduct.Lanes).OrderByDescending(s => s.IsActive).ThenBy(s => s.SortOrder).FirstOrDefault();
+        (productionRunProduct.Lanes.Count > 0 ? GetCurrentSuppliesForLanes(productionRunProduct.Lanes) : ProductionRunSupplies)
+        .OrderByDescending(s => s.IsActive).ThenBy(s => s.SortOrder).FirstOrDefault();
 
     /// <summary>The supplies queued for the next batch of their scope.</summary>
     public IEnumerable<ProductionRunSupplyModel> GetNextProductionRunSupplies() => ProductionRunSupplies.Where(s => s.IsNext);
