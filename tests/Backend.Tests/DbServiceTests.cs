@@ -12,16 +12,8 @@ using Shared.Interfaces;
 namespace Backend.Tests;
 
 [Collection(AppCollection.Name)]
-public class DbServiceTests(AppFixture app)
+public class DbServiceTests(AppFixture app) : ServiceTest(app)
 {
-    private readonly IServiceProvider _services = app.Services.CreateScope().ServiceProvider;
-
-    private T Get<T>() where T : notnull => _services.GetRequiredService<T>();
-
-    private static string NewCode() => Guid.NewGuid().ToString("N")[..10].ToUpperInvariant();
-
-    private Task<T> AddAsync<T>(T entity) where T : BaseDbEntity => Get<IRepository<T>>().AddAsync(entity);
-
     /// <summary>A product with 10 units (5 boxes of 2) of one lot and handling unit in a new warehouse A; B is empty.</summary>
     private async Task<(Product Product, Location A, Location B, Series Series, HandlingUnit HandlingUnit)> StockInAAsync()
     {

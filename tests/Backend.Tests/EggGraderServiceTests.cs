@@ -9,16 +9,8 @@ using Shared.Interfaces;
 namespace Backend.Tests;
 
 [Collection(AppCollection.Name)]
-public class EggGraderServiceTests(AppFixture app)
+public class EggGraderServiceTests(AppFixture app) : ServiceTest(app)
 {
-    private readonly IServiceProvider _services = app.Services.CreateScope().ServiceProvider;
-
-    private T Get<T>() where T : notnull => _services.GetRequiredService<T>();
-
-    private static string NewCode() => Guid.NewGuid().ToString("N")[..10].ToUpperInvariant();
-
-    private Task<T> AddAsync<T>(T entity) where T : BaseDbEntity => Get<IRepository<T>>().AddAsync(entity);
-
     private static readonly string[] Children =
     [
         nameof(EggGrader.LayingHouses), nameof(EggGrader.EggGraderProductMappings),

@@ -10,17 +10,9 @@ using Shared.Util;
 namespace Backend.Tests;
 
 [Collection(AppCollection.Name)]
-public class ProductionRunServiceTests(AppFixture app)
+public class ProductionRunServiceTests(AppFixture app) : ServiceTest(app)
 {
-    private readonly IServiceProvider _services = app.Services.CreateScope().ServiceProvider;
-
-    private T Get<T>() where T : notnull => _services.GetRequiredService<T>();
-
     private IProductionRunService Runs => Get<IProductionRunService>();
-
-    private static string NewCode() => Guid.NewGuid().ToString("N")[..10].ToUpperInvariant();
-
-    private Task<T> AddAsync<T>(T entity) where T : BaseDbEntity => Get<IRepository<T>>().AddAsync(entity);
 
     // The statuses and states a run goes through are rows of the migrated database.
     private async Task<T> RowAsync<T>(Expression<Func<T, string>> code, string value) where T : BaseDbEntity =>

@@ -14,16 +14,8 @@ namespace Backend.Tests;
 
 /// <summary>The service jobs the client screens (transport, stock search, product search, stock map) rest on.</summary>
 [Collection(AppCollection.Name)]
-public class WpfServiceTests(AppFixture app)
+public class WpfServiceTests(AppFixture app) : ServiceTest(app)
 {
-    private readonly IServiceProvider _services = app.Services.CreateScope().ServiceProvider;
-
-    private T Get<T>() where T : notnull => _services.GetRequiredService<T>();
-
-    private static string NewCode() => Guid.NewGuid().ToString("N")[..10].ToUpperInvariant();
-
-    private Task<T> AddAsync<T>(T entity) where T : BaseDbEntity => Get<IRepository<T>>().AddAsync(entity);
-
     private Task<Location> NewLocationAsync(Guid? parentId = null) =>
         AddAsync(new Location { Code = NewCode(), Name = "Armazém", TypeId = LocationType.WarehouseId, ParentId = parentId });
 

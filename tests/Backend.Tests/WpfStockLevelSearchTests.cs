@@ -12,14 +12,8 @@ namespace Backend.Tests;
 
 /// <summary>The client's stock level search, on the program's inventory service.</summary>
 [Collection(AppCollection.Name)]
-public class WpfStockLevelSearchTests(AppFixture app)
+public class WpfStockLevelSearchTests(AppFixture app) : ServiceTest(app)
 {
-    private readonly IServiceProvider _services = app.Services.CreateScope().ServiceProvider;
-
-    private Task<T> AddAsync<T>(T entity) where T : BaseDbEntity => _services.GetRequiredService<IRepository<T>>().AddAsync(entity);
-
-    private static string NewCode() => Guid.NewGuid().ToString("N")[..10].ToUpperInvariant();
-
     /// <summary>The screen's thread is the test's own.</summary>
     private sealed class SameThread : IUIThreadHelper
     {
@@ -61,7 +55,7 @@ public class WpfStockLevelSearchTests(AppFixture app)
                 }
             ]
         };
-        await _services.GetRequiredService<IDocumentService>().SaveDocumentAsync(document);
+        await Get<IDocumentService>().SaveDocumentAsync(document);
         return document;
     }
 
@@ -82,7 +76,7 @@ public class WpfStockLevelSearchTests(AppFixture app)
         await MoveAsync(DocumentType.MSId, DocumentStatus.FinishedId, series, product, a, b, 3, gone);
         var messages = new Messages();
         ServiceLocator.Initialize(new ServiceCollection()
-            .AddSingleton(_services.GetRequiredService<IInventoryService>())
+            .AddSingleton(Get<IInventoryService>())
             .AddSingleton<IMessageDialogService>(messages)
             .AddSingleton<IUIThreadHelper>(new SameThread())
             .BuildServiceProvider());
