@@ -3,11 +3,13 @@ using Shared.Common.Entities;
 using Shared.Common.Enums;
 using Shared.Common.Filters;
 using Shared.Common.Helpers;
+using Shared.Common.Models;
 using Shared.Common.ValueObjects;
 using Shared.DB.Interfaces;
 using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;
+using Shared.Util;
 
 namespace Backend.Tests;
 
@@ -183,5 +185,21 @@ public class DbServiceTests(AppFixture app) : ServiceTest(app)
         var equipment = Assert.Single(await equipments.GetByAsync(x => x.EggGraderId, id));
         Assert.True(await equipments.DeleteAsync(equipment));
         Assert.Empty(await equipments.GetByAsync(x => x.EggGraderId, id));
+    }
+
+    [Fact]
+    public async Task OutgoingPallet_GetsTheNextSsccOfTheCompanysPrefix_WithoutASeries()
+    {
+        var prefix = Random.Shared.Next(1000000, 9999999).ToString();
+        var outgoing = new DocumentModel(new Document { DocumentType = new DocumentType { OperationTypeCode = OperationTypeCode.Outgoing } });
+        var company = new Company { GS1Prefix = prefix };
+
+        var first = await DocumentUtil.TryCreateHandlingUnitAsync(outgoing, company, Guid.NewGuid(), Get<ISequenceCounterService>(), Get<IHandlingUnitService>());
+        var second = await DocumentUtil.TryCreateHandlingUnitAsync(outgoing, company, Guid.NewGuid(), Get<ISequenceCounterService>(), Get<IHandlingUnitService>());
+
+        Assert.True(first.IsSuccess, first.Error);
+        Assert.Null(first.Value!.SeriesId);
+        Assert.Equal($"0{prefix}000000001" + GtinUtil.CalculateCheckDigit($"0{prefix}000000001"), first.Value.HandlingUnitIdentifier);
+        Assert.Equal(2, second.Value!.Counter);
     }
 }
