@@ -32,17 +32,16 @@ public class ProductionRunServiceTests(AppFixture app) : ServiceTest(app)
         });
     }
 
-    /// <summary>Adds a waiting supply of organic eggs on track 1 and gives its id.</summary>
+    /// <summary>Adds a waiting supply of organic eggs on track 1, without a lot as the run screen adds it, and gives its id.</summary>
     private async Task<Guid> AddSupplyAsync(Guid runId, string producer = "0PT1", int layDaysAgo = 1)
     {
         var waiting = await RowAsync<ProductionRunSupplyStatus>(s => s.Code, ProductionRunSupplyStatus.Waiting);
         var organic = (await Get<IEggProductionSystemService>().GetAllAsync()).Single(s => s.Code == 0);
-        var lot = await AddAsync(new Lot { Code = NewCode() });
         var before = (await LoadAsync(runId)).ProductionRunSupplies.Select(s => s.Id).ToList();
         await Runs.AddSupplyAsync(runId, new ProductionRunSupply
         {
             TracksStr = "1", EggProducerTypeCode = EggProducerTypeCode.Internal, EggProducerCode = producer, LayDate = DateTime.Today.AddDays(-layDaysAgo),
-            EggProductionSystem = organic, LotId = lot.Id, ProductionRunSupplyStatus = waiting
+            EggProductionSystem = organic, ProductionRunSupplyStatus = waiting
         });
         return (await LoadAsync(runId)).ProductionRunSupplies.Single(s => !before.Contains(s.Id)).Id!.Value;
     }
@@ -75,6 +74,8 @@ public class ProductionRunServiceTests(AppFixture app) : ServiceTest(app)
         Assert.Equal(("0PT1", DateTime.Today.AddDays(27)), (batch.EggProducerCode, batch.BestBeforeDate));
         var supply = run.ProductionRunSupplies.Single(s => s.Id == supplyId);
         Assert.True(supply.IsActive);
+        var lot = supply.GetEntity().Lot!;
+        Assert.Equal((LotType.RawEggId, "0PT1", DateTime.Today.AddDays(-1)), (lot.LotTypeId, lot.EggProducerCode, lot.LayDate));
         Assert.Equal(batch.Id, supply.ActiveProductionBatch?.Id);
         Assert.Equal(batch.Id, run.ProductionRunProducts.Single(p => p.Id == productId).ProductionRunProductBatches.Single().ProductionBatchId);
     }

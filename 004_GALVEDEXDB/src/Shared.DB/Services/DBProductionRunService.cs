@@ -112,6 +112,10 @@ public partial class DBProductionRunService
         {
             await DeleteRemovedChildrenAsync(productionRun);
         }
+        foreach (var supply in productionRun.ProductionRunSupplies.Where(s => s.LotId == null))
+        {
+            supply.LotId = supply.Lot?.Id ?? await GetOrCreateSupplyLotIdAsync(supply);
+        }
 
         await EntityWriter.SaveAsync(_dbContext, () =>
         {
@@ -613,6 +617,26 @@ public partial class DBProductionRunService
         };
         await EntityWriter.SaveAsync(_dbContext, () => EntityWriter.Stage(_dbContext, lot, isNew: true));
         return lot;
+    }
+
+    /// <summary>
+    /// The raw-egg lot of the supply's eggs (producer, lay date, production system); its id comes from them, so it is
+    /// found again.
+    /// </summary>
+    private async Task<Guid> GetOrCreateSupplyLotIdAsync(ProductionRunSupply supply)
+    {
+        var eggProductionSystemId = supply.EggProductionSystemId ?? supply.EggProductionSystem?.Id;
+        var id = Uuid5Util.Generate($"{supply.EggProducerCode}/{supply.LayDate:yyyyMMdd}/{eggProductionSystemId}");
+        if (await _lotService.FindByIdAsync(id) is null)
+        {
+            var lot = new Lot
+            {
+                Id = id, Code = $"{supply.EggProducerCode}-{supply.LayDate:yyyyMMdd}", LotTypeId = LotType.RawEggId,
+                EggProducerCode = supply.EggProducerCode ?? string.Empty, LayDate = supply.LayDate, EggProductionSystemId = eggProductionSystemId
+            };
+            await EntityWriter.SaveAsync(_dbContext, () => EntityWriter.Stage(_dbContext, lot, isNew: true));
+        }
+        return id;
     }
 
     /// <summary>The byproduct's allocation of the batch into the location (dirty eggs: production; cracked: breakage loss).</summary>
