@@ -51,6 +51,12 @@ public abstract class DBBaseEntityService<T> where T : BaseDbEntity
             query = query.Where(Expression.Lambda<Func<T, bool>>(matches, entity));
         }
 
+        return await PageAsync(query, pageNumber, pageSize);
+    }
+
+    /// <summary>One page (from 1) of the query's rows, oldest first, with the count of them all.</summary>
+    protected static async Task<PaginatedResult<T>> PageAsync(IQueryable<T> query, int pageNumber, int pageSize)
+    {
         var totalItems = await query.CountAsync();
         var items = await query.OrderBy(e => e.CreatedAt).ThenBy(e => e.Id)
             .Skip((pageNumber - 1) * pageSize).Take(pageSize).ToListAsync();

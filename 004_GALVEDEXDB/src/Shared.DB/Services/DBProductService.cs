@@ -47,7 +47,7 @@ public class DBProductService : DBBaseEntityService<Product>, IProductService
     public async Task<List<Product>> GetAllAsync(ProductFilter? filter = null, string[]? includes = null, bool includeDeleted = false) =>
         await (await FilterAsync(Query(includes, includeDeleted), filter)).ToListAsync();
 
-    /// <summary>One page (from 1) of the products the filter keeps, oldest first; <paramref name="search"/> is looked for in every text column.</summary>
+    /// <summary>One page (from 1) of the products the filter keeps, oldest first; <paramref name="search"/> is looked for in their code, name, GTIN, barcode and alternative reference.</summary>
     public async Task<PaginatedResult<Product>> GetPaginatedAsync(int currentPage, int pageSize, string? search = null, ProductFilter? filter = null, string[]? includes = null)
     {
         var query = await FilterAsync(Query(includes), filter);
@@ -57,17 +57,7 @@ public class DBProductService : DBBaseEntityService<Product>, IProductService
                                      || p.Barcode.Contains(search) || p.AltReference.Contains(search));
         }
 
-        var totalItems = await query.CountAsync();
-        var items = await query.OrderBy(p => p.CreatedAt).ThenBy(p => p.Id)
-            .Skip((currentPage - 1) * pageSize).Take(pageSize).ToListAsync();
-        return new PaginatedResult<Product>
-        {
-            Items = items,
-            TotalItems = totalItems,
-            PageSize = pageSize,
-            CurrentPage = currentPage,
-            TotalPages = (totalItems + pageSize - 1) / pageSize
-        };
+        return await PageAsync(query, currentPage, pageSize);
     }
 
     public async Task<Product?> GetFirstAsync(List<OrderCriterion<Product>>? orderCriteria = null, string[]? includes = null) =>
