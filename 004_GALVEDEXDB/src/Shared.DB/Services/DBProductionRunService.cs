@@ -593,31 +593,21 @@ public partial class DBProductionRunService
     /// The product's lot of the batch, with the batch's code, eggs and dates; its id comes from the batch and the
     /// product, so it is found again.
     /// </summary>
-    private async Task<Lot> GetOrCreateBatchLotAsync(ProductionBatch batch, Product product)
+    private Task<Lot> GetOrCreateBatchLotAsync(ProductionBatch batch, Product product) => FindOrAddLotAsync(new Lot
     {
-        var id = Uuid5Util.Generate($"{batch.BatchCode}/{product.Id}");
-        if (await _lotService.FindByIdAsync(id) is { } existing)
-        {
-            return existing;
-        }
-        var lot = new Lot
-        {
-            Id = id,
-            Code = batch.BatchCode,
-            LotTypeId = product.ProductType?.LotTypeId,
-            ProductId = product.Id,
-            SeriesId = batch.SeriesId,
-            ProductionBatchId = batch.Id,
-            EggProductionSystemId = batch.EggProductionSystemId ?? batch.EggProductionSystem?.Id,
-            EggProducerCode = batch.EggProducerCode,
-            LayDate = batch.LayDate,
-            ProductionDate = batch.ProductionDate,
-            BestBeforeDate = batch.BestBeforeDate,
-            PackingCenterLocationId = batch.PackingCenterLocationId ?? batch.PackingCenterLocation?.Id
-        };
-        await EntityWriter.SaveAsync(_dbContext, () => EntityWriter.Stage(_dbContext, lot, isNew: true));
-        return lot;
-    }
+        Id = Uuid5Util.Generate($"{batch.BatchCode}/{product.Id}"),
+        Code = batch.BatchCode,
+        LotTypeId = product.ProductType?.LotTypeId,
+        ProductId = product.Id,
+        SeriesId = batch.SeriesId,
+        ProductionBatchId = batch.Id,
+        EggProductionSystemId = batch.EggProductionSystemId ?? batch.EggProductionSystem?.Id,
+        EggProducerCode = batch.EggProducerCode,
+        LayDate = batch.LayDate,
+        ProductionDate = batch.ProductionDate,
+        BestBeforeDate = batch.BestBeforeDate,
+        PackingCenterLocationId = batch.PackingCenterLocationId ?? batch.PackingCenterLocation?.Id
+    });
 
     /// <summary>
     /// The raw-egg lot of the supply's eggs (producer, lay date, production system); its id comes from them, so it is
@@ -626,17 +616,24 @@ public partial class DBProductionRunService
     private async Task<Guid> GetOrCreateSupplyLotIdAsync(ProductionRunSupply supply)
     {
         var eggProductionSystemId = supply.EggProductionSystemId ?? supply.EggProductionSystem?.Id;
-        var id = Uuid5Util.Generate($"{supply.EggProducerCode}/{supply.LayDate:yyyyMMdd}/{eggProductionSystemId}");
-        if (await _lotService.FindByIdAsync(id) is null)
+        var lot = await FindOrAddLotAsync(new Lot
         {
-            var lot = new Lot
-            {
-                Id = id, Code = $"{supply.EggProducerCode}-{supply.LayDate:yyyyMMdd}", LotTypeId = LotType.RawEggId,
-                EggProducerCode = supply.EggProducerCode ?? string.Empty, LayDate = supply.LayDate, EggProductionSystemId = eggProductionSystemId
-            };
-            await EntityWriter.SaveAsync(_dbContext, () => EntityWriter.Stage(_dbContext, lot, isNew: true));
+            Id = Uuid5Util.Generate($"{supply.EggProducerCode}/{supply.LayDate:yyyyMMdd}/{eggProductionSystemId}"),
+            Code = $"{supply.EggProducerCode}-{supply.LayDate:yyyyMMdd}", LotTypeId = LotType.RawEggId,
+            EggProducerCode = supply.EggProducerCode ?? string.Empty, LayDate = supply.LayDate, EggProductionSystemId = eggProductionSystemId
+        });
+        return lot.Id!.Value;
+    }
+
+    /// <summary>The stored lot of the given lot's id, or the given lot, added.</summary>
+    private async Task<Lot> FindOrAddLotAsync(Lot lot)
+    {
+        if (await _lotService.FindByIdAsync(lot.Id!.Value) is { } existing)
+        {
+            return existing;
         }
-        return id;
+        await EntityWriter.SaveAsync(_dbContext, () => EntityWriter.Stage(_dbContext, lot, isNew: true));
+        return lot;
     }
 
     /// <summary>The byproduct's allocation of the batch into the location (dirty eggs: production; cracked: breakage loss).</summary>
