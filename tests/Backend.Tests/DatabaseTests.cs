@@ -121,6 +121,8 @@ public class DatabaseTests(AppFixture app)
         }
 
         Assert.Equal(Columns(Mapped(db)), Columns(tables));
+        Assert.All(db.Model.GetEntityTypes().SelectMany(e => e.GetProperties()).Where(p => p.ClrType == typeof(decimal) || p.ClrType == typeof(decimal?)),
+            p => Assert.Equal("decimal(18,6)", p.GetColumnType()));
     }
 
     private static Dictionary<string, HashSet<string>> Mapped(DbContext db) =>

@@ -81,6 +81,24 @@ public class DbProductServiceTests(AppFixture app) : IDisposable
     }
 
     [Fact]
+    public async Task Paging_ServesMinusOneAsTheLastPage_AndAPagePastTheEndAsTheLast()
+    {
+        var products = new List<Product>();
+        foreach (var suffix in new[] { "1", "2", "3", "4" })
+        {
+            products.Add(await AddAsync(suffix));
+        }
+
+        var last = await Products.GetPaginatedAsync(-1, 3, _code, null);
+        Assert.Equal((2, 2), (last.CurrentPage, last.TotalPages));
+        Assert.Equal(products[3].Id, Assert.Single(last.Items).Id);
+
+        var past = await Products.GetPaginatedAsync(3, 3, _code, null);
+        Assert.Equal(2, past.CurrentPage);
+        Assert.Equal(products[3].Id, Assert.Single(past.Items).Id);
+    }
+
+    [Fact]
     public async Task HasStock_KeepsTheProductsWithStockOrThoseWithout()
     {
         var stocked = await AddAsync("stocked");

@@ -88,6 +88,10 @@ public class AppDbContext(DbContextOptions<AppDbContext> options) : DbContext(op
     public DbSet<User> Users => Set<User>();
     public DbSet<Vehicle> Vehicles => Set<Vehicle>();
 
+    // The precision and scale the migrations give their decimal columns.
+    protected override void ConfigureConventions(ModelConfigurationBuilder configurationBuilder) =>
+        configurationBuilder.Properties<decimal>().HavePrecision(18, 6);
+
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
         // Enums are stored as their member names in camelCase ("none", "required", "lpn", "global", …).

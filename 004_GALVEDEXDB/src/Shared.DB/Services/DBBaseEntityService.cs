@@ -54,10 +54,15 @@ public abstract class DBBaseEntityService<T> where T : BaseDbEntity
         return await PageAsync(query, pageNumber, pageSize);
     }
 
-    /// <summary>One page (from 1) of the query's rows, oldest first, with the count of them all.</summary>
+    /// <summary>
+    /// One page (from 1; -1 is the last) of the query's rows, oldest first, with the count of them all; a page past
+    /// either end serves the first or the last.
+    /// </summary>
     protected static async Task<PaginatedResult<T>> PageAsync(IQueryable<T> query, int pageNumber, int pageSize)
     {
         var totalItems = await query.CountAsync();
+        var totalPages = (totalItems + pageSize - 1) / pageSize;
+        pageNumber = Math.Clamp(pageNumber == -1 ? totalPages : pageNumber, 1, Math.Max(totalPages, 1));
         var items = await query.OrderBy(e => e.CreatedAt).ThenBy(e => e.Id)
             .Skip((pageNumber - 1) * pageSize).Take(pageSize).ToListAsync();
         return new PaginatedResult<T>
@@ -66,7 +71,7 @@ public abstract class DBBaseEntityService<T> where T : BaseDbEntity
             TotalItems = totalItems,
             PageSize = pageSize,
             CurrentPage = pageNumber,
-            TotalPages = (totalItems + pageSize - 1) / pageSize
+            TotalPages = totalPages
         };
     }
 
