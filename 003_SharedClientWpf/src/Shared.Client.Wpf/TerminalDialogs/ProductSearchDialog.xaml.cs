@@ -107,10 +107,11 @@ namespace Shared.Client.Wpf.TerminalDialogs
 
             InitializeComponent();
 
-            _entityEventStore.RegisterHandler<EntityChangedEvent<Product, Guid>>(evt =>
+            var registration = _entityEventStore.RegisterHandler<EntityChangedEvent<Product, Guid>>(evt =>
             {
                 _ = RefreshDataAsync();
             });
+            Closed += (_, _) => registration.Dispose();
 
             _ = RefreshDataAsync();
         }
