@@ -458,11 +458,24 @@ namespace Shared.Client.Wpf.ViewModels
         [RelayCommand(CanExecute = nameof(CanConfirmProductionBatch))]
         private async Task ConfirmProductionBatch()
         {
-            if (SelectedItem?.ProductionBatch == null) return;
-            if (SelectedItem.ProductionBatch.FinishedGoodsConfirmed) return;
-            if (!SelectedItem.ProductionBatch.IsAwaitingConfirmation) return;
+            try
+            {
+                if (SelectedItem?.ProductionBatch == null) return;
+                if (SelectedItem.ProductionBatch.FinishedGoodsConfirmed) return;
+                if (!SelectedItem.ProductionBatch.IsAwaitingConfirmation) return;
 
-            await _productionRunService.ConfirmBatchFinishedProductsAsync(SelectedItem.ProductionRunProduct.ProductionRunId!.Value, SelectedItem.ProductionBatch.Id!.Value);
+                await _productionRunService.ConfirmBatchFinishedProductsAsync(SelectedItem.ProductionRunProduct.ProductionRunId!.Value, SelectedItem.ProductionBatch.Id!.Value);
+            }
+            catch (Exception ex)
+            {
+                _logger.LogError(ex, "Erro ao confirmar lote");
+
+                _messageDialogService.Show(
+                    "Erro: " + ex.Message,
+                    "Erro Interno",
+                    MessageDialogButton.OK,
+                    MessageDialogIcon.Error);
+            }
         }
 
         private bool CanConfirmProductionBatch()
@@ -478,53 +491,66 @@ namespace Shared.Client.Wpf.ViewModels
         [RelayCommand(CanExecute = nameof(CanConfirmWithoutRobotRead))]
         private async Task ConfirmWithoutRobotRead()
         {
-            if (SelectedItem?.ProductionRunProduct == null) return;
-            if (SelectedItem?.ProductionBatch == null) return;
-            if (SelectedItem.Quantity >= SelectedItem.ReportedQuantity) return;
-            if (SelectedItem.ProductionRunProduct?.ProductionState?.Code != "inProgress") return;
-
-            var productionRun = SelectedItem.ProductionRunProduct.ProductionRun;
-            var eggGrader = productionRun.EggGrader;
-            if (eggGrader == null) return;
-
-            var printOptions = await GetPackagingLabelsPrintOptionsAsync();
-            if (printOptions == null) return;
-
-            var dialog = new ProductionConfirmWithoutRobotHeadDialog();
-            var dialogResult = dialog.ShowDialog();
-            if (dialogResult != true || !dialog.Result.HasValue) return;
-
-            var printLabel = dialog.Result.Value;
-
-            var unconfirmedBoxes = SelectedItem.ProductionRunBoxes
-                .Where(x => !x.IsConfirmed)
-                .ToList();
-            if (unconfirmedBoxes.Count == 0) return;
-
-            ProductionRunBoxModel? selectedBox;
-            if (unconfirmedBoxes.Count == 1)
+            try
             {
-                selectedBox = unconfirmedBoxes.First();
+                if (SelectedItem?.ProductionRunProduct == null) return;
+                if (SelectedItem?.ProductionBatch == null) return;
+                if (SelectedItem.Quantity >= SelectedItem.ReportedQuantity) return;
+                if (SelectedItem.ProductionRunProduct?.ProductionState?.Code != "inProgress") return;
+
+                var productionRun = SelectedItem.ProductionRunProduct.ProductionRun;
+                var eggGrader = productionRun.EggGrader;
+                if (eggGrader == null) return;
+
+                var printOptions = await GetPackagingLabelsPrintOptionsAsync();
+                if (printOptions == null) return;
+
+                var dialog = new ProductionConfirmWithoutRobotHeadDialog();
+                var dialogResult = dialog.ShowDialog();
+                if (dialogResult != true || !dialog.Result.HasValue) return;
+
+                var printLabel = dialog.Result.Value;
+
+                var unconfirmedBoxes = SelectedItem.ProductionRunBoxes
+                    .Where(x => !x.IsConfirmed)
+                    .ToList();
+                if (unconfirmedBoxes.Count == 0) return;
+
+                ProductionRunBoxModel? selectedBox;
+                if (unconfirmedBoxes.Count == 1)
+                {
+                    selectedBox = unconfirmedBoxes.First();
+                }
+                else
+                {
+                    var boxSearchdialog = new ProductionRunBoxSearchDialog(unconfirmedBoxes);
+                    var result = boxSearchdialog.ShowDialog();
+                    if (result == false || boxSearchdialog.Result == null) return;
+
+                    selectedBox = unconfirmedBoxes
+                        .First(x => x.Id == boxSearchdialog.Result.Id);
+                }
+
+                await _productionRunService.ConfirmBoxAsync(
+                    eggGrader.Id!.Value,
+                    SelectedItem.ProductionBatch.BatchCode,
+                    SelectedItem.ProductionRunProduct.ProductPackaging.GTIN,
+                    selectedBox.BoxCode);
+
+                if (printLabel)
+                {
+                    await PrintBoxLabel(printOptions, selectedBox.BoxCode);
+                }
             }
-            else
+            catch (Exception ex)
             {
-                var boxSearchdialog = new ProductionRunBoxSearchDialog(unconfirmedBoxes);
-                var result = boxSearchdialog.ShowDialog();
-                if (result == false || boxSearchdialog.Result == null) return;
+                _logger.LogError(ex, "Erro ao confirmar sem leitura do robô");
 
-                selectedBox = unconfirmedBoxes
-                    .First(x => x.Id == boxSearchdialog.Result.Id);
-            }
-
-            await _productionRunService.ConfirmBoxAsync(
-                eggGrader.Id!.Value,
-                SelectedItem.ProductionBatch.BatchCode,
-                SelectedItem.ProductionRunProduct.ProductPackaging.GTIN,
-                selectedBox.BoxCode);
-
-            if (printLabel)
-            {
-                await PrintBoxLabel(printOptions, selectedBox.BoxCode);
+                _messageDialogService.Show(
+                    "Erro: " + ex.Message,
+                    "Erro Interno",
+                    MessageDialogButton.OK,
+                    MessageDialogIcon.Error);
             }
         }
 
@@ -541,26 +567,39 @@ namespace Shared.Client.Wpf.ViewModels
         [RelayCommand(CanExecute = nameof(CanManualConfirm))]
         private async Task ManualConfirm()
         {
-            if (SelectedItem?.ProductionRunProduct == null) return;
-            if (SelectedItem?.ProductionBatch == null) return;
+            try
+            {
+                if (SelectedItem?.ProductionRunProduct == null) return;
+                if (SelectedItem?.ProductionBatch == null) return;
                 
-            if (SelectedItem.ProductionRunProduct == null) return;
-            if (SelectedItem.ProductionBatch == null) return;
-            if (SelectedItem.ProductionRunProduct?.ProductionState?.Code != "inProgress") return;
+                if (SelectedItem.ProductionRunProduct == null) return;
+                if (SelectedItem.ProductionBatch == null) return;
+                if (SelectedItem.ProductionRunProduct?.ProductionState?.Code != "inProgress") return;
 
-            var productionRun = SelectedItem.ProductionRunProduct.ProductionRun;
-            var eggGrader = productionRun.EggGrader;
-            if (eggGrader == null) return;
+                var productionRun = SelectedItem.ProductionRunProduct.ProductionRun;
+                var eggGrader = productionRun.EggGrader;
+                if (eggGrader == null) return;
 
-            var printOptions = await GetPackagingLabelsPrintOptionsAsync();
-            if (printOptions == null) return;
+                var printOptions = await GetPackagingLabelsPrintOptionsAsync();
+                if (printOptions == null) return;
 
-            var boxCode = await _productionRunService.ConfirmBoxManualAsync(
-                productionRun.Id!.Value,
-                SelectedItem.ProductionBatch.Id!.Value,
-                SelectedItem.ProductionRunProduct.ProductPackaging.GTIN);
+                var boxCode = await _productionRunService.ConfirmBoxManualAsync(
+                    productionRun.Id!.Value,
+                    SelectedItem.ProductionBatch.Id!.Value,
+                    SelectedItem.ProductionRunProduct.ProductPackaging.GTIN);
 
-            await PrintBoxLabel(printOptions, boxCode);
+                await PrintBoxLabel(printOptions, boxCode);
+            }
+            catch (Exception ex)
+            {
+                _logger.LogError(ex, "Erro ao confirmar manualmente");
+
+                _messageDialogService.Show(
+                    "Erro: " + ex.Message,
+                    "Erro Interno",
+                    MessageDialogButton.OK,
+                    MessageDialogIcon.Error);
+            }
         }
 
         private bool CanManualConfirm()
@@ -617,35 +656,48 @@ namespace Shared.Client.Wpf.ViewModels
         [RelayCommand(CanExecute = nameof(CanPreprintLabels))]
         private async Task PreprintLabels()
         {
-            if (SelectedItem == null) return;
-            if (SelectedItem.ProductionRunProduct == null) return;
-
-            var productionBatch = SelectedItem.ProductionBatch;
-            if (productionBatch == null) return;
-
-            if (SelectedItem.ProductionRunProduct?.ProductionState?.Code != "inProgress") return;
-
-            var productionRun = SelectedItem.ProductionRunProduct.ProductionRun;
-            var eggGrader = productionRun.EggGrader;
-            if (eggGrader == null) return;
-
-            var printOptions = await GetPackagingLabelsPrintOptionsAsync();
-            if (printOptions == null) return;
-
-            var dialog = new TerminalDialogs.NumericInputDialog("Quantidade para pré-impressão", "Quantidade", 1, 1, null);
-
-            if (!(dialog.ShowDialog() ?? false) || dialog.Result == null || dialog.Result <= 0)
-                return;
-
-            var boxCodes = await _productionRunService.PreprintBoxesAsync(
-                productionRun.Id!.Value,
-                productionBatch.Id!.Value,
-                SelectedItem.ProductionRunProduct.ProductPackaging.GTIN,
-                (int)dialog.Result.Value);
-
-            foreach (var boxCode in boxCodes)
+            try
             {
-                await PrintBoxLabel(printOptions, boxCode);
+                if (SelectedItem == null) return;
+                if (SelectedItem.ProductionRunProduct == null) return;
+
+                var productionBatch = SelectedItem.ProductionBatch;
+                if (productionBatch == null) return;
+
+                if (SelectedItem.ProductionRunProduct?.ProductionState?.Code != "inProgress") return;
+
+                var productionRun = SelectedItem.ProductionRunProduct.ProductionRun;
+                var eggGrader = productionRun.EggGrader;
+                if (eggGrader == null) return;
+
+                var printOptions = await GetPackagingLabelsPrintOptionsAsync();
+                if (printOptions == null) return;
+
+                var dialog = new TerminalDialogs.NumericInputDialog("Quantidade para pré-impressão", "Quantidade", 1, 1, null);
+
+                if (!(dialog.ShowDialog() ?? false) || dialog.Result == null || dialog.Result <= 0)
+                    return;
+
+                var boxCodes = await _productionRunService.PreprintBoxesAsync(
+                    productionRun.Id!.Value,
+                    productionBatch.Id!.Value,
+                    SelectedItem.ProductionRunProduct.ProductPackaging.GTIN,
+                    (int)dialog.Result.Value);
+
+                foreach (var boxCode in boxCodes)
+                {
+                    await PrintBoxLabel(printOptions, boxCode);
+                }
+            }
+            catch (Exception ex)
+            {
+                _logger.LogError(ex, "Erro ao pré-imprimir etiquetas");
+
+                _messageDialogService.Show(
+                    "Erro: " + ex.Message,
+                    "Erro Interno",
+                    MessageDialogButton.OK,
+                    MessageDialogIcon.Error);
             }
         }
 
