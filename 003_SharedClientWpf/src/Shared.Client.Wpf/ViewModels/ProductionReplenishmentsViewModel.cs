@@ -291,10 +291,16 @@ public partial class ProductionReplenishmentsViewModel : ViewModelBase, ITextInp
             var productionBatchGroupings = ProductionRunModel.GetCurrentProductionBatchGroupings()
                 .Where(pbg => pbg.EggProductionSystemCode == SelectedReplenishment.Parent.Product.EggProductionSystem!.Code).ToList();
             if (productionBatchGroupings.Count == 0)
-                throw new Exception("Não existem fornecimentos deste Modo de Produção");
+            {
+                _messageDialogService.ShowError("Não existem fornecimentos deste Modo de Produção", "Erro");
+                return;
+            }
             
             if (productionBatchGroupings.Count > 1)
-                throw new Exception("Ainda não implementado");
+            {
+                _messageDialogService.ShowError("Ainda não implementado", "Erro");
+                return;
+            }
 
             var productionBatchGrouping = productionBatchGroupings.First();
             filter.MinLayingDate = productionBatchGrouping.LayDate;
@@ -309,9 +315,17 @@ public partial class ProductionReplenishmentsViewModel : ViewModelBase, ITextInp
 
         var stockLevel = dialog.Result;
         
-        await _productionRunService.AddReplenishmentAsync(ProductionRunModel.Id!.Value, StockLevelReference.FromStockLevel(stockLevel), stockLevel.Quantity);
-        await LoadProductionRunAsync(ProductionRunModel.Id!.Value);
-        _toastManager.Show("Movimento de entrada realizado com sucesso.", "Successo", hostName: "WindowArea");
+        try
+        {
+            await _productionRunService.AddReplenishmentAsync(ProductionRunModel.Id!.Value, StockLevelReference.FromStockLevel(stockLevel), stockLevel.Quantity);
+            await LoadProductionRunAsync(ProductionRunModel.Id!.Value);
+            _toastManager.Show("Movimento de entrada realizado com sucesso.", "Successo", hostName: "WindowArea");
+        }
+        catch (Exception ex)
+        {
+            _logger.LogError(ex, "Erro ao adicionar abastecimento");
+            _messageDialogService.ShowError($"Erro: {ex.Message}", "Erro Interno");
+        }
 
     }
     private bool CanAddReplenishment()
@@ -483,7 +497,7 @@ public partial class ProductionReplenishmentsViewModel : ViewModelBase, ITextInp
                 return false;
             }
             
-            if (replenishment.Lines.Count > 1)
+            if (replenishment.Lines.Count > 0)
             {
                 var firstReplenishmentLine = replenishment.Lines.First();
                 if (stockLevel.Lot.EggProducerCode != firstReplenishmentLine.StockLevel!.Lot!.EggProducerCode)
