@@ -16,6 +16,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace Shared.Client.Wpf.ViewModels
@@ -37,6 +38,8 @@ namespace Shared.Client.Wpf.ViewModels
         private List<DocumentType> _documentTypes = [];
 
         private List<LotType> _lotTypes = [];
+
+        private int _refreshVersion;
 
         public ObservableCollection<ProductionStockMapItem> Items { get; } = [];
 
@@ -313,10 +316,21 @@ namespace Shared.Client.Wpf.ViewModels
 
         private async Task RefreshItemsAsync()
         {
+            var version = Interlocked.Increment(ref _refreshVersion);
             var items = await GetItems();
+
+            if (version != Volatile.Read(ref _refreshVersion))
+            {
+                return;
+            }
 
             await _uiThreadHelper.RunOnUIThreadAsync(async () =>
             {
+                if (version != Volatile.Read(ref _refreshVersion))
+                {
+                    return;
+                }
+
                 Items.Clear();
 
                 foreach (var item in items)

@@ -68,6 +68,7 @@ namespace Shared.Client.Wpf.ViewModels
 
         private List<DocumentType> _documentTypes = [];
         private List<LotType> _lotTypes = [];
+        private int _refreshVersion;
 
         public ProductStockOverviewViewModel(
             bool isSelection,
@@ -182,10 +183,16 @@ namespace Shared.Client.Wpf.ViewModels
 
         private async Task RefreshItemsAsync()
         {
+            var version = Interlocked.Increment(ref _refreshVersion);
             var result = await GetItems();
 
             _uiThreadHelper.RunOnUIThread(() =>
             {
+                if (version != Volatile.Read(ref _refreshVersion))
+                {
+                    return;
+                }
+
                 Items.Clear();
 
                 foreach (var item in result)
