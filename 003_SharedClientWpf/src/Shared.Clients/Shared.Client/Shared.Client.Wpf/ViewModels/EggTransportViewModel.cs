@@ -477,6 +477,11 @@ public partial class EggTransportViewModel : ObservableObject, ITextInputHandler
 
     partial void OnSelectedOriginLocationChanged(Location? oldValue, Location? newValue)
     {
+        if (oldValue?.Id == newValue?.Id)
+        {
+            return;
+        }
+
         SelectedHandlingUnits.Clear();
         RefreshAvailableHandlingUnits();
         RefreshDestinationLocations();
@@ -809,11 +814,13 @@ public partial class EggTransportViewModel : ObservableObject, ITextInputHandler
                 OriginLocations.Add(l);
             }
 
-            SelectedOriginLocation = null;
+            Location? newOriginLocation = null;
             if (selectedOriginLocationId is not null)
             {
-                SelectedOriginLocation = OriginLocations.FirstOrDefault(p => p.Id == selectedOriginLocationId);
+                newOriginLocation = OriginLocations.FirstOrDefault(p => p.Id == selectedOriginLocationId);
             }
+
+            SelectedOriginLocation = newOriginLocation;
         });
     }
 
