@@ -803,6 +803,8 @@ public partial class ProductionRunViewModel : ViewModelBase, ITextInputHandler
                 if (newProductionRunProductModel is null)
                     return;
 
+                var existingProductIds = ProductionRunModel.ProductionRunProducts.Select(p => p.Id).ToHashSet();
+
                 await ExecuteExclusiveAsync(async _ =>
                 {
                     await _productionRunService.AddProductAsync(ProductionRunModel.Id!.Value,
@@ -810,6 +812,17 @@ public partial class ProductionRunViewModel : ViewModelBase, ITextInputHandler
 
                     await LoadProductionRunAsync(ProductionRunModel.Id!.Value);
                 }, CancellationToken.None);
+
+                if (start)
+                {
+                    var addedProduct = ProductionRunModel.ProductionRunProducts
+                        .FirstOrDefault(p => p.Id is not null && !existingProductIds.Contains(p.Id));
+                    if (addedProduct is not null)
+                    {
+                        _uiThreadHelper.RunOnUIThread(() => SelectedProductionRunProduct = addedProduct);
+                        await StartProduction();
+                    }
+                }
             }
         }
         #region catch-block
@@ -1068,6 +1081,12 @@ public partial class ProductionRunViewModel : ViewModelBase, ITextInputHandler
                         await LoadProductionRunAsync(ProductionRunModel.Id!.Value);
                     },
                     CancellationToken.None);
+
+                if (start)
+                {
+                    _uiThreadHelper.RunOnUIThread(() => SelectedProductionRunProduct = ProductionRunModel.ProductionRunProducts.FirstOrDefault(p => p.Id == selectedProductionRunProduct.Id));
+                    await StartProduction();
+                }
             }
 
         }
