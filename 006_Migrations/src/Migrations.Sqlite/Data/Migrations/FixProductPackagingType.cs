@@ -27,7 +27,6 @@ namespace Migrations.Sqlite.Data.Migrations
                 newName: "ProductPackagingTypes");
 
             migrationBuilder.RenameColumn(name: "DeletedAt", table: "ProductPackagingTypes", newName: "IsDeleted");
-            migrationBuilder.AddColumn<double>(name: "Quantity", table: "ProductPackagingTypes", type: "REAL", nullable: false, defaultValue: 0.0);
 
             migrationBuilder.AlterColumn<decimal>(
                 name: "Quantity",
