@@ -33,8 +33,12 @@ namespace Migrations.SqlServer.Data.Migrations
             migrationBuilder.Sql(@"
                 UPDATE DocumentLineAllocations
                 SET
-                    UOMToMainNumerator = CASE WHEN UOMTOMainFactor > 1 THEN UOMTOMainFactor else 1 END,
-                    UOMToMainDenominator = CASE WHEN UOMTOMainFactor < 1 THEN ROUND(1 / UOMTOMainFactor,0) else 1 END
+                    UOMToMainNumerator = CASE WHEN UOMTOMainFactor >= 1 AND UOMTOMainFactor = ROUND(UOMTOMainFactor, 0) THEN UOMTOMainFactor
+                        WHEN UOMTOMainFactor < 1 AND 1 / NULLIF(UOMTOMainFactor, 0) = ROUND(1 / NULLIF(UOMTOMainFactor, 0), 0) THEN 1
+                        else UOMTOMainFactor * 1000000 END,
+                    UOMToMainDenominator = CASE WHEN UOMTOMainFactor >= 1 AND UOMTOMainFactor = ROUND(UOMTOMainFactor, 0) THEN 1
+                        WHEN UOMTOMainFactor < 1 AND 1 / NULLIF(UOMTOMainFactor, 0) = ROUND(1 / NULLIF(UOMTOMainFactor, 0), 0) THEN ROUND(1 / NULLIF(UOMTOMainFactor, 0), 0)
+                        else 1000000 END
             ");
         }
 

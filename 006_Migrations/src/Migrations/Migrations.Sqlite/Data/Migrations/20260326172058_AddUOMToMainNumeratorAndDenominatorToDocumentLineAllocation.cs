@@ -31,8 +31,12 @@ public partial class AddUOMToMainNumeratorAndDenominatorToDocumentLineAllocation
         migrationBuilder.Sql(@"
                 UPDATE DocumentLineAllocations
                 SET
-                    UOMToMainNumerator = CASE WHEN UOMTOMainFactor > 1 THEN UOMTOMainFactor else 1 END,
-                    UOMToMainDenominator = CASE WHEN UOMTOMainFactor < 1 THEN ROUND(1 / UOMTOMainFactor,0) else 1 END
+                    UOMToMainNumerator = CASE WHEN UOMTOMainFactor >= 1 AND UOMTOMainFactor = CAST(UOMTOMainFactor AS INTEGER) THEN CAST(UOMTOMainFactor AS INTEGER)
+                        WHEN UOMTOMainFactor < 1 AND 1 / UOMTOMainFactor = ROUND(1 / UOMTOMainFactor,0) THEN 1
+                        else CAST(REPLACE(CAST(UOMTOMainFactor AS TEXT), '.', '') AS INTEGER) END,
+                    UOMToMainDenominator = CASE WHEN UOMTOMainFactor >= 1 AND UOMTOMainFactor = CAST(UOMTOMainFactor AS INTEGER) THEN 1
+                        WHEN UOMTOMainFactor < 1 AND 1 / UOMTOMainFactor = ROUND(1 / UOMTOMainFactor,0) THEN ROUND(1 / UOMTOMainFactor,0)
+                        else CAST(printf('1%0*d', LENGTH(CAST(UOMTOMainFactor AS TEXT)) - INSTR(CAST(UOMTOMainFactor AS TEXT), '.'), 0) AS INTEGER) END
             ");
     }
 
