@@ -16,6 +16,6 @@ public partial class MakeproductionRunIdRequiredInProductionRunProduct : Migrati
     /// <inheritdoc />
     protected override void Up(Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
     {
-        migrationBuilder.AlterColumn<Guid>(name: "ProductionRunId", table: "ProductionRunProducts", nullable: false, oldClrType: typeof(Guid), oldNullable: true);
+        migrationBuilder.AlterColumn<Guid>(name: "ProductionRunId", table: "ProductionRunProducts", nullable: false, defaultValue: Guid.Empty, oldClrType: typeof(Guid), oldNullable: true);
     }
 }
