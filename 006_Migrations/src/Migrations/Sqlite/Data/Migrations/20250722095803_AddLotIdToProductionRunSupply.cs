@@ -17,7 +17,8 @@ namespace Migrations.Sqlite.Data.Migrations
                 name: "LotId",
                 table: "ProductionRunSupplies",
                 type: "TEXT",
-                nullable: false);
+                nullable: false,
+                defaultValue: Guid.Empty);
 
             migrationBuilder.CreateIndex(
                 name: "IX_ProductionRunSupplies_LotId",
