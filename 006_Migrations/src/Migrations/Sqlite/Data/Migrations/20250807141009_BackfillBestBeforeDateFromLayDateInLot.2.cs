@@ -15,7 +15,7 @@ namespace Migrations.Sqlite.Data.Migrations
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.Sql(@"
-UPDATE Lot
+UPDATE Lots
 SET BestBeforeDate = DATE(LayDate, '+' || BestBeforeDays || ' days')
 WHERE BestBeforeDate IS NULL
   AND LayDate IS NOT NULL
@@ -27,7 +27,7 @@ WHERE BestBeforeDate IS NULL
         protected override void Down(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.Sql(@"
-UPDATE Lot
+UPDATE Lots
 SET BestBeforeDate = NULL
 WHERE LayDate IS NULL OR BestBeforeDays IS NULL;
 ");
