@@ -4,9 +4,11 @@ using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations;
 using Microsoft.Extensions.DependencyInjection;
+using Migrations.Sqlite.Data;
 using Migrations.SqlServer.Data;
 using Shared.Common.Entities;
 using Shared.Data.DbContexts;
+using Shared.Data.Managers;
 
 namespace Backend.Tests;
 
@@ -86,6 +88,73 @@ public class DatabaseTests(AppFixture app)
 
         Assert.Equal(applied, db.Database.GetAppliedMigrations().Count());
         Assert.Empty(db.Database.GetPendingMigrations());
+    }
+
+    [Fact]
+    public void Migrations_CarryExistingRowsOver_FactorsAsExactFractions_AndOneOfEachDuplicatedHandlingUnit()
+    {
+        var path = Path.Combine(Path.GetTempPath(), $"backend-upgrade-{Guid.NewGuid():N}.db");
+        using (var db = new AppDbContext(new DbContextOptionsBuilder<AppDbContext>()
+                   .UseSqlite($"Data Source={path};Pooling=False", sql => sql.MigrationsAssembly("Migrations.Sqlite"))
+                   .ReplaceService<IMigrationsSqlGenerator, ModelFreeSqliteMigrationsSqlGenerator>()
+                   .Options))
+        {
+            var migrator = db.GetService<IMigrator>();
+            var ids = db.GetService<IMigrationsAssembly>().Migrations.Keys.ToList();
+            db.Database.OpenConnection();
+            SqlKataManager.Use(db);
+            try
+            {
+                migrator.Migrate(ids.Last(id => string.CompareOrdinal(id, "20251017084931") < 0));
+                db.Database.ExecuteSqlRaw("PRAGMA foreign_keys = OFF");
+                Insert(db, "HandlingUnits", ("HandlingUnitIdentifier", "P1"));
+                Insert(db, "HandlingUnits", ("HandlingUnitIdentifier", "P1"));
+
+                migrator.Migrate(ids.Last(id => string.CompareOrdinal(id, "20260326172058") < 0));
+                decimal[] factors = [3, 0.5m, 2.5m, 0.4m, 0];
+                foreach (var factor in factors)
+                {
+                    Insert(db, "DocumentLines", ("UOMToMainFactor", factor));
+                    Insert(db, "DocumentLineAllocations", ("UOMToMainFactor", factor));
+                }
+
+                migrator.Migrate();
+
+                Assert.Equal(factors.Order(), db.DocumentLines.Select(l => new { l.UOMToMainNumerator, l.UOMToMainDenominator }).AsEnumerable().Select(l => (decimal)l.UOMToMainNumerator / l.UOMToMainDenominator).Order());
+                Assert.Equal(factors.Order(), db.DocumentLineAllocations.Select(a => new { a.UOMToMainNumerator, a.UOMToMainDenominator }).AsEnumerable().Select(a => (decimal)a.UOMToMainNumerator / a.UOMToMainDenominator).Order());
+                Assert.Equal(1L, Query(db, "SELECT COUNT(*) FROM HandlingUnits WHERE HandlingUnitIdentifier = 'P1' AND IsDeleted = 0").Single()[0]);
+            }
+            finally
+            {
+                SqlKataManager.Use(null);
+            }
+        }
+        File.Delete(path);
+    }
+
+    /// <summary>A row of the table as it stands: every NOT NULL column without a default gets a plain value of its type.</summary>
+    private static void Insert(DbContext db, string table, (string Column, object Value) value)
+    {
+        var columns = Query(db, $"SELECT name, type = 'TEXT' FROM pragma_table_info('{table}') WHERE \"notnull\" = 1 AND dflt_value IS NULL")
+            .ToDictionary(r => (string)r[0], r => (long)r[1] == 1 ? Guid.NewGuid().ToString() : (object)0);
+        columns[value.Column] = value.Value;
+        db.Database.ExecuteSqlRaw($"INSERT INTO \"{table}\" (\"{string.Join("\", \"", columns.Keys)}\") " +
+                                  $"VALUES ({string.Join(", ", columns.Keys.Select((_, i) => $"{{{i}}}"))})", columns.Values);
+    }
+
+    private static List<object[]> Query(DbContext db, string sql)
+    {
+        using var command = db.Database.GetDbConnection().CreateCommand();
+        command.CommandText = sql;
+        using var reader = command.ExecuteReader();
+        var rows = new List<object[]>();
+        while (reader.Read())
+        {
+            var row = new object[reader.FieldCount];
+            reader.GetValues(row);
+            rows.Add(row);
+        }
+        return rows;
     }
 
     [Fact]

@@ -16,7 +16,12 @@ namespace Migrations.Sqlite.Data.Migrations
         {
             // Remove duplicates
             migrationBuilder.Sql(@"
-                update HandlingUnits set IsDeleted = 1 where HandlingUnitIdentifier in (
+                update HandlingUnits set IsDeleted = 1 where IsDeleted = 0 and rowid not in (
+                    SELECT MIN(rowid)
+                    FROM HandlingUnits
+                    WHERE IsDeleted = 0
+                    GROUP BY HandlingUnitIdentifier
+                ) and HandlingUnitIdentifier in (
                     SELECT HandlingUnitIdentifier
                     FROM HandlingUnits
                     WHERE IsDeleted = 0
