@@ -84,7 +84,7 @@ public class ProductionRunModel : BaseEntityModel<ProductionRun>
 
     public List<ProductionBatchGrouping> GetCurrentProductionBatchGroupings() =>
         ActiveProductionBatches
-            .Select(b => new ProductionBatchGrouping(b.EggProductionSystem.Code, b.GetEntity().LayDate, b.GetEntity().EggProducerCode))
+            .Select(Grouping)
             .Distinct()
             .ToList();
 
