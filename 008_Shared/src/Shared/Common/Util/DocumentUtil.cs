@@ -183,9 +183,7 @@ namespace Shared.Util
                                             .Where(x => x.Line.OriginDocumentLineId.HasValue && orderLineIds.Contains(x.Line.OriginDocumentLineId.Value));
             foreach (var li in orderLines)
             {
-                var di = deliveryLines.FirstOrDefault(d => d.Line.OriginDocumentLineId == li.Line.Id);
-                if (di != null)
-                    li.Line.Quantity -= di.Line.Quantity;
+                li.Line.Quantity -= deliveryLines.Where(d => d.Line.OriginDocumentLineId == li.Line.Id).Sum(d => d.Line.Quantity);
             }
             orderLines = orderLines.Where(x => x.Line.Quantity > 0).ToList();
             return orderLines.GroupBy(x => x.Document.CustomerId)
