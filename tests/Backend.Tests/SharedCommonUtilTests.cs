@@ -69,6 +69,7 @@ public class SharedCommonUtilTests
     [Fact]
     public void EggSizeDescription_NamesOneSize_OrSpansTheWeights_OpenEndedWhenASizeHasNoMaximum()
     {
+        Assert.Equal("", ProductWithSizes().GetEggSizeDescription());
         Assert.Equal("Grande", ProductWithSizes(L).GetEggSizeDescription());
         Assert.Equal(">= 53g e < 73g", ProductWithSizes(M, L).GetEggSizeDescription());
         Assert.Equal(">= 63g", ProductWithSizes(L, XL).GetEggSizeDescription());

@@ -99,6 +99,11 @@ public static class ProductUtil
     {
         List<EggSize> eggSizes = product.ProductEggSizeMappings.Select(x => x.EggSize).ToList();
 
+        if (eggSizes.Count == 0)
+        {
+            return string.Empty;
+        }
+
         if (eggSizes.Count == 1)
         {
             return eggSizes.First().Name;
