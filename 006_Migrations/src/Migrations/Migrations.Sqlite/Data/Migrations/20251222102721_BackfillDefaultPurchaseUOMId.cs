@@ -6,6 +6,7 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations;
 
+/// <inheritdoc />
 [DbContext(typeof(AppDbContext))]
 [Migration("20251222102721_BackfillDefaultPurchaseUOMId")]
 public partial class BackfillDefaultPurchaseUOMId : Migration
