@@ -9,14 +9,14 @@ namespace Shared.Ui.Attributes
 
         public static string GetIconUnicode(FontAwesomeIcon icon)
         {
-            var fileInfo = icon.GetType().GetMember(icon.ToString());
+            var members = icon.GetType().GetMember(icon.ToString());
 
-            if (fileInfo.Length is 0)
+            if (members.Length is 0)
             {
                 return string.Empty;
             }
 
-            var attributes = fileInfo[0].GetCustomAttributes(typeof(IconAttribute), false);
+            var attributes = members[0].GetCustomAttributes(typeof(IconAttribute), false);
             return attributes.Length is 0 
                 ? string.Empty 
                 : ((IconAttribute)attributes[0]).Unicode;

@@ -43,8 +43,8 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
             LayDate = supplyToActivate.LayDate,
             BestBeforeDate = bestBefore
         };   
-        var ids = await _productionBatchService.SaveAsync(newProductionBatch);
-        newProductionBatch = await _productionBatchService.FindByIdAsync(ids, ProductionBatchUtil.Includes);
+        var id = await _productionBatchService.SaveAsync(newProductionBatch);
+        newProductionBatch = await _productionBatchService.FindByIdAsync(id, ProductionBatchUtil.Includes);
         var newProductionBatchModel = new ProductionBatchModel(newProductionBatch, productionRunModel);
         productionRunModel.ProductionBatches.Add(newProductionBatchModel);
         
@@ -410,7 +410,7 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
         finally { _saveGate.Release(); }
     }
 
-    private async Task<Lot> AllocateByproduct(Product product, DocumentModel document, ProductionBatchModel productionBatch, Location productionLocation, decimal quantity)
+    private async Task<Lot> AllocateByproduct(Product product, DocumentModel document, ProductionBatchModel productionBatch, Location location, decimal quantity)
     {
         if (!ProductionBatchUtil.IsComplete(productionBatch.GetEntity()))
         {
@@ -419,7 +419,7 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
 
         var byproductProductLine = GetOrCreateByproductLine(document, product);
 
-        DocumentLineAllocationModel allocation = await GetOrCreateByproductAllocation(byproductProductLine, product, document, productionBatch, productionLocation);
+        DocumentLineAllocationModel allocation = await GetOrCreateByproductAllocation(byproductProductLine, product, document, productionBatch, location);
         allocation.Quantity += quantity;
 
         byproductProductLine.RecalculateQuantity();

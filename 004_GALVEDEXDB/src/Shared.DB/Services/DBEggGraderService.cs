@@ -154,7 +154,7 @@ public class DBEggGraderService : DBBaseEntityService<EggGrader>, IEggGraderServ
     {
         // Validate the array first
         var duplicateLocationIds = eggGraderLayingHouses
-                .GroupBy(ps => ps.LocationId)
+                .GroupBy(layingHouse => layingHouse.LocationId)
                 .Any(g => g.Count() > 1)
                 ;
         if (duplicateLocationIds)
@@ -164,24 +164,24 @@ public class DBEggGraderService : DBBaseEntityService<EggGrader>, IEggGraderServ
 
         // Get existing records from the database
         var existingRecords = await _eggGraderLayingHouseRepository.GetByAsync(x => x.EggGraderId, eggGrader.Id!);
-        var recordsToAdd = eggGraderLayingHouses.Where(ps => ps.Id == null).ToList();
-        var recordsToUpdate = eggGraderLayingHouses.Where(ps => ps.Id != null).ToList();
-        var recordsToDelete = existingRecords.ExceptBy(recordsToUpdate.Select(ps => ps.Id), ps => ps.Id).ToList();
-        foreach (var ps in recordsToDelete)
+        var recordsToAdd = eggGraderLayingHouses.Where(layingHouse => layingHouse.Id == null).ToList();
+        var recordsToUpdate = eggGraderLayingHouses.Where(layingHouse => layingHouse.Id != null).ToList();
+        var recordsToDelete = existingRecords.ExceptBy(recordsToUpdate.Select(layingHouse => layingHouse.Id), layingHouse => layingHouse.Id).ToList();
+        foreach (var layingHouse in recordsToDelete)
         {
-            await _eggGraderLayingHouseRepository.DeleteAsync(ps);
+            await _eggGraderLayingHouseRepository.DeleteAsync(layingHouse);
         }
 
-        foreach (var ps in recordsToAdd)
+        foreach (var layingHouse in recordsToAdd)
         {
-            ps.EggGraderId = eggGrader.Id;
-            await SaveEggGraderLayingHouseAsync(ps);
+            layingHouse.EggGraderId = eggGrader.Id;
+            await SaveEggGraderLayingHouseAsync(layingHouse);
         }
 
-        foreach (var ps in recordsToUpdate)
+        foreach (var layingHouse in recordsToUpdate)
         {
-            ps.EggGraderId = eggGrader.Id;
-            await SaveEggGraderLayingHouseAsync(ps);
+            layingHouse.EggGraderId = eggGrader.Id;
+            await SaveEggGraderLayingHouseAsync(layingHouse);
         }
     }
 
@@ -205,25 +205,25 @@ public class DBEggGraderService : DBBaseEntityService<EggGrader>, IEggGraderServ
 
     private async Task SyncEggGraderEquipments(EggGrader eggGrader, List<EggGraderEquipment> eggGraderEquipments)
     {
-        var existingRecords = await _eggGraderEquipmentRepository.GetByAsync(x => x.EggGraderId, (Guid)eggGrader.Id!);
-        var recordsToAdd = eggGraderEquipments.Where(ps => ps.Id == null).ToList();
-        var recordsToUpdate = eggGraderEquipments.Where(ps => ps.Id != null).ToList();
-        var recordsToDelete = existingRecords.ExceptBy(recordsToUpdate.Select(ps => ps.Id), ps => ps.Id).ToList();
-        foreach (var ps in recordsToDelete)
+        var existingRecords = await _eggGraderEquipmentRepository.GetByAsync(x => x.EggGraderId, eggGrader.Id);
+        var recordsToAdd = eggGraderEquipments.Where(equipment => equipment.Id == null).ToList();
+        var recordsToUpdate = eggGraderEquipments.Where(equipment => equipment.Id != null).ToList();
+        var recordsToDelete = existingRecords.ExceptBy(recordsToUpdate.Select(equipment => equipment.Id), equipment => equipment.Id).ToList();
+        foreach (var equipment in recordsToDelete)
         {
-            await _eggGraderEquipmentRepository.DeleteAsync(ps);
+            await _eggGraderEquipmentRepository.DeleteAsync(equipment);
         }
 
-        foreach (var ps in recordsToAdd)
+        foreach (var equipment in recordsToAdd)
         {
-            ps.EggGraderId = eggGrader.Id;
-            await SaveEggGraderEquipmentAsync(ps);
+            equipment.EggGraderId = eggGrader.Id;
+            await SaveEggGraderEquipmentAsync(equipment);
         }
 
-        foreach (var ps in recordsToUpdate)
+        foreach (var equipment in recordsToUpdate)
         {
-            ps.EggGraderId = eggGrader.Id;
-            await SaveEggGraderEquipmentAsync(ps);
+            equipment.EggGraderId = eggGrader.Id;
+            await SaveEggGraderEquipmentAsync(equipment);
         }
     }
 
@@ -252,25 +252,25 @@ public class DBEggGraderService : DBBaseEntityService<EggGrader>, IEggGraderServ
 
     private async Task SyncEggGraderEquipmentConsumables(EggGraderEquipment eggGraderEquipment, List<EggGraderEquipmentConsumable> eggGraderEquipmentConsumables)
     {
-        var existingRecords = await _eggGraderEquipmentConsumableRepository.GetByAsync(x => x.EggGraderEquipmentId, (Guid)eggGraderEquipment.Id!);
-        var recordsToAdd = eggGraderEquipmentConsumables.Where(ps => ps.Id == null).ToList();
-        var recordsToUpdate = eggGraderEquipmentConsumables.Where(ps => ps.Id != null).ToList();
-        var recordsToDelete = existingRecords.ExceptBy(recordsToUpdate.Select(ps => ps.Id), ps => ps.Id).ToList();
-        foreach (var ps in recordsToDelete)
+        var existingRecords = await _eggGraderEquipmentConsumableRepository.GetByAsync(x => x.EggGraderEquipmentId, eggGraderEquipment.Id);
+        var recordsToAdd = eggGraderEquipmentConsumables.Where(consumable => consumable.Id == null).ToList();
+        var recordsToUpdate = eggGraderEquipmentConsumables.Where(consumable => consumable.Id != null).ToList();
+        var recordsToDelete = existingRecords.ExceptBy(recordsToUpdate.Select(consumable => consumable.Id), consumable => consumable.Id).ToList();
+        foreach (var consumable in recordsToDelete)
         {
-            await _eggGraderEquipmentConsumableRepository.DeleteAsync(ps);
+            await _eggGraderEquipmentConsumableRepository.DeleteAsync(consumable);
         }
 
-        foreach (var ps in recordsToAdd)
+        foreach (var consumable in recordsToAdd)
         {
-            ps.EggGraderEquipmentId = eggGraderEquipment.Id;
-            await SaveEggGraderEquipmentConsumableAsync(ps);
+            consumable.EggGraderEquipmentId = eggGraderEquipment.Id;
+            await SaveEggGraderEquipmentConsumableAsync(consumable);
         }
 
-        foreach (var ps in recordsToUpdate)
+        foreach (var consumable in recordsToUpdate)
         {
-            ps.EggGraderEquipmentId = eggGraderEquipment.Id;
-            await SaveEggGraderEquipmentConsumableAsync(ps);
+            consumable.EggGraderEquipmentId = eggGraderEquipment.Id;
+            await SaveEggGraderEquipmentConsumableAsync(consumable);
         }
     }
 
@@ -308,7 +308,7 @@ public class DBEggGraderService : DBBaseEntityService<EggGrader>, IEggGraderServ
     {
         // Validate the array first
         var duplicateProductIds = eggGraderProductMappings
-                .GroupBy(ps => ps.ProductId)
+                .GroupBy(mapping => mapping.ProductId)
                 .Any(g => g.Count() > 1)
                 ;
         if (duplicateProductIds)
@@ -318,24 +318,24 @@ public class DBEggGraderService : DBBaseEntityService<EggGrader>, IEggGraderServ
 
         // Get existing records from the database
         var existingRecords = await _eggGraderProductMappingRepository.GetByAsync(x => x.EggGraderId, eggGrader.Id!);
-        var recordsToAdd = eggGraderProductMappings.Where(ps => ps.Id == null).ToList();
-        var recordsToUpdate = eggGraderProductMappings.Where(ps => ps.Id != null).ToList();
-        var recordsToDelete = existingRecords.ExceptBy(recordsToUpdate.Select(ps => ps.Id), ps => ps.Id).ToList();
-        foreach (var ps in recordsToDelete)
+        var recordsToAdd = eggGraderProductMappings.Where(mapping => mapping.Id == null).ToList();
+        var recordsToUpdate = eggGraderProductMappings.Where(mapping => mapping.Id != null).ToList();
+        var recordsToDelete = existingRecords.ExceptBy(recordsToUpdate.Select(mapping => mapping.Id), mapping => mapping.Id).ToList();
+        foreach (var mapping in recordsToDelete)
         {
-            await _eggGraderProductMappingRepository.DeleteAsync(ps);
+            await _eggGraderProductMappingRepository.DeleteAsync(mapping);
         }
 
-        foreach (var ps in recordsToAdd)
+        foreach (var mapping in recordsToAdd)
         {
-            ps.EggGraderId = eggGrader.Id;
-            await SaveEggGraderProductMappingAsync(ps);
+            mapping.EggGraderId = eggGrader.Id;
+            await SaveEggGraderProductMappingAsync(mapping);
         }
 
-        foreach (var ps in recordsToUpdate)
+        foreach (var mapping in recordsToUpdate)
         {
-            ps.EggGraderId = eggGrader.Id;
-            await SaveEggGraderProductMappingAsync(ps);
+            mapping.EggGraderId = eggGrader.Id;
+            await SaveEggGraderProductMappingAsync(mapping);
         }
     }
 

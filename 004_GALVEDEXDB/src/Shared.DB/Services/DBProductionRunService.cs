@@ -517,8 +517,8 @@ public partial class DBProductionRunService
             var document = await GetProductionBatchDocumentAsync(productionBatch) ?? await NewProductionBatchDocumentAsync(productionRun, productionBatch);
             foreach (var productBatch in productionRun.ProductionRunProducts.SelectMany(p => p.ProductionRunProductBatches).Where(b => b.ProductionBatchId == productionBatchId))
             {
-                var boxes = productBatch.ProductionRunBoxes.Count(b => b.IsConfirmed);
-                if (boxes == 0)
+                var confirmedBoxes = productBatch.ProductionRunBoxes.Count(b => b.IsConfirmed);
+                if (confirmedBoxes == 0)
                 {
                     continue;
                 }
@@ -526,7 +526,7 @@ public partial class DBProductionRunService
                 var product = productionRunProduct.Product ?? throw new Exception("Produto não encontrado");
                 var line = GetOrCreateLine(document, DocumentLineType.FinishedProduct, product, product.UOMId);
                 var allocation = await GetOrCreateAllocationAsync(line, product, productionBatch, destinationId, productionRunProduct.ProductPackagingId);
-                allocation.Quantity += boxes * UnitsPerBox(productBatch.ProductionRunProduct);
+                allocation.Quantity += confirmedBoxes * UnitsPerBox(productBatch.ProductionRunProduct);
                 line.RecalculateQuantity();
             }
             productionBatch.GetEntity().FinishedGoodsConfirmed = true;
