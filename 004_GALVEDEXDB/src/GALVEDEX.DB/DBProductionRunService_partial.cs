@@ -165,7 +165,7 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
                 throw new Exception("Produto não encontrado");
             }
 
-            if(product.ProductType.Code == "rawegg")
+            if(product.ProductType.Code == ProductType.RawEgg)
             {
                 if(stockLevelReference.LotId == null)
                 {
@@ -234,7 +234,7 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
             var productionRunModel = new ProductionRunModel(productionRun);
             foreach (var item in productionRunModel.ProductionRunSupplies)
             {
-                if (item.ProductionRunSupplyStatus.Code == "active")
+                if (item.ProductionRunSupplyStatus.Code == ProductionRunSupplyStatus.Active)
                 {
                     item.IsNext = false;
                 }
@@ -434,8 +434,7 @@ public partial class DBProductionRunService : DBBaseEntityService<ProductionRun>
         {
             productionBatchDocumentLine = new DocumentLineModel(new DocumentLine { DocumentLineType = 
             DocumentLineType.ProductionMovement, Product = product, Quantity = 0m });
-            var productionLineEggUomOption = productionBatchDocumentLine.UomOptions.First(u => u.Uom.Id == product.UOM.Id);
-            productionBatchDocumentLine.SelectedUomOption = productionLineEggUomOption;
+            productionBatchDocumentLine.SelectedUomOption = productionBatchDocumentLine.UomOptions.First(u => u.Uom.Id == product.UOM.Id);
             productionBatchDocument.DocumentLines.Add(productionBatchDocumentLine);
         }
 
