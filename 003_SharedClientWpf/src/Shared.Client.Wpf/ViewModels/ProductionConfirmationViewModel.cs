@@ -711,9 +711,9 @@ namespace Shared.Client.Wpf.ViewModels
             var productionBatch = SelectedItem.ProductionBatch;
             if (productionBatch == null) return;
 
-            decimal numBoxes = productionRunProduct.BOM.FreshEggQuantity;
+            decimal numEggs = productionRunProduct.BOM.FreshEggQuantity;
             if (productionRunProduct.ProductPackaging != null)
-                numBoxes *= productionRunProduct.ProductPackaging.Quantity;
+                numEggs *= productionRunProduct.ProductPackaging.Quantity;
 
             PackagingLabelDto dto = new PackagingLabelDto
             {
@@ -727,7 +727,7 @@ namespace Shared.Client.Wpf.ViewModels
                 BestBeforeDate = productionBatch.BestBeforeDate!.Value.Date,
                 LotCode = productionBatch.BatchCode,
                 TradeLotCode = productionBatch.TradeLotCode,
-                Quantity = numBoxes,
+                Quantity = numEggs,
                 Gtin = productionRunProduct.ProductPackaging == null ? productionRunProduct.Product.GTIN : productionRunProduct.ProductPackaging.GTIN,
                 BoxCode = boxCode
             };

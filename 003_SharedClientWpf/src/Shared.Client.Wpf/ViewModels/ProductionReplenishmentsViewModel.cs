@@ -391,8 +391,7 @@ public partial class ProductionReplenishmentsViewModel : ViewModelBase, ITextInp
             return true;
         }
 
-        var loadManual = await TryLoadLocalProduct(barcodeText);
-        return loadManual;
+        return await TryLoadLocalProduct(barcodeText);
     }
     
     protected async Task ReturnReplenishmentCore(StockLevel stockLevel)

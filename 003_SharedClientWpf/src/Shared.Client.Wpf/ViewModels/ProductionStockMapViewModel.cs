@@ -305,13 +305,11 @@ namespace Shared.Client.Wpf.ViewModels
                 }
             }
 
-            items = items
+            return items
                 .OrderBy(i => i.Product.Name)
                 .ThenBy(i => i.Lot.EggProducerCode)
                 .ThenBy(i => i.Lot.LayDate)
                 .ToList();
-
-            return items;
         }
 
         private async Task RefreshItemsAsync()

@@ -165,9 +165,9 @@ namespace Shared.Client.Wpf.ViewModels
             var stockLevels = await _inventoryService.GetStockLevelsAsync(
                 new InventoryFilter { ProductTypeIds = [productType.Id!.Value] }, true, true);
 
-            foreach (var filteredStockLevel in stockLevels)
+            foreach (var stockLevel in stockLevels)
             {
-                filteredStockLevel.Product.UOM = uoms.First(u => u.Id == filteredStockLevel.Product.UOMId);
+                stockLevel.Product.UOM = uoms.First(u => u.Id == stockLevel.Product.UOMId);
             }
 
             return [.. stockLevels.GroupBy(sl => new { ProductId = sl.Product.Id, LocationId = sl.Location.Id })

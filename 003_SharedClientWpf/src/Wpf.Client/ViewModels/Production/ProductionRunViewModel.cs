@@ -1613,10 +1613,10 @@ public partial class ProductionRunViewModel : ViewModelBase, ITextInputHandler
 
     protected async Task ProcessBarcodeReplenishments(string barcodeText)
     {
-        var replenishment = Replenishments.Where(l => l.StockLevel?.HandlingUnit?.HandlingUnitIdentifier != null).Select(l => l.StockLevel!).FirstOrDefault(sl => sl.HandlingUnit.HandlingUnitIdentifier == barcodeText);
-        if (replenishment is not null)
+        var stockLevel = Replenishments.Where(l => l.StockLevel?.HandlingUnit?.HandlingUnitIdentifier != null).Select(l => l.StockLevel!).FirstOrDefault(sl => sl.HandlingUnit.HandlingUnitIdentifier == barcodeText);
+        if (stockLevel is not null)
         {
-            await ReturnReplenishmentCore(replenishment);
+            await ReturnReplenishmentCore(stockLevel);
         }
         else
         {
@@ -1651,16 +1651,16 @@ public partial class ProductionRunViewModel : ViewModelBase, ITextInputHandler
                     return;
                 }
 
-                var stockIn = stockHistory.LastOrDefault(m =>
+                var originMovement = stockHistory.LastOrDefault(m =>
                     (m.LocationId != stockLevel.Location.Id) && (m.Direction == StockMovementDirection.Out));
-                if (stockIn is null)
+                if (originMovement is null)
                 {
                     _messageDialogService.Show("Erro interno - não é possível determinar o local de origem",
                         "Erro Interno", MessageDialogButton.OK, MessageDialogIcon.Error);
                     return;
                 }
 
-                var destinationLocation = stockIn.Location;
+                var destinationLocation = originMovement.Location;
                 var dlg = new ProductionReturnReplenishmentDialog(stockLevel, destinationLocation, stockLevel.Quantity);
 
                 if (dlg.ShowDialog() is null || dlg.Result is null)
@@ -2167,8 +2167,7 @@ public partial class ProductionRunViewModel : ViewModelBase, ITextInputHandler
         {
             await ExecuteExclusiveAsync(async _ =>
             {
-                var id = await _productionRunService.SaveAsync(productionRun.GetClone());
-                savedId = id;
+                savedId = await _productionRunService.SaveAsync(productionRun.GetClone());
             }, CancellationToken.None);
 
             return savedId!.Value;
@@ -2184,8 +2183,7 @@ public partial class ProductionRunViewModel : ViewModelBase, ITextInputHandler
 
             await ExecuteExclusiveAsync(async _ =>
             {
-                var id = await _productionRunService.SaveAsync(productionRun.GetClone());
-                savedId = id;
+                savedId = await _productionRunService.SaveAsync(productionRun.GetClone());
             }, CancellationToken.None);
 
             _uiThreadHelper.RunOnUIThread(() =>

@@ -671,11 +671,9 @@ public partial class EggTransportViewModel : ObservableObject, ITextInputHandler
             Terminal terminal = await _terminalService.FindByIdAsync(_sessionManager.TerminalId!.Value, TerminalUtil.PdaIncludes);
             _terminal = new TerminalModel(terminal);
 
-            Series series = await _seriesService.FindByIdAsync(_terminal.SeriesId!.Value);
-            _terminalSeries = series;
+            _terminalSeries = await _seriesService.FindByIdAsync(_terminal.SeriesId!.Value);
 
-            Location building = await _locationService.FindByIdAsync(_terminal.LocationId!.Value);
-            _terminalBuilding = building;
+            _terminalBuilding = await _locationService.FindByIdAsync(_terminal.LocationId!.Value);
             if (_terminalBuilding.ParentId is not null)
             {
                 Location? terminalBuilding = await _locationService.FindByIdAsync(_terminalBuilding.ParentId!.Value);
