@@ -61,17 +61,17 @@ namespace Shared.Services
             var appUpdateDir = GetAppUpdateDirectory(app);
             var dirInfo = new DirectoryInfo(appUpdateDir);
 
-            var latest = Directory.EnumerateFiles(dirInfo.FullName, "*.nupkg")
+            var currentPackage = Directory.EnumerateFiles(dirInfo.FullName, "*.nupkg")
                 .Select(pkg => new ZipPackage(pkg))
                 .ToList()
                 .FirstOrDefault(x => x.Version.ToNormalizedString() == currentVersion.ToNormalizedString());
             
-            if (latest == null)
+            if (currentPackage == null)
             {
                 throw new Exception("Pacote da versão atual não encontrado");
             }
 
-            return VelopackAsset.FromZipPackageGenerateChecksumAsync(latest);
+            return VelopackAsset.FromZipPackageGenerateChecksumAsync(currentPackage);
         }
     }
 }

@@ -15,10 +15,10 @@ public class SerializableOrderCriterion
     }
 
     public static SerializableOrderCriterion FromOrderCriterion<TEntity>(
-        OrderCriterion<TEntity> orderCriteria)
+        OrderCriterion<TEntity> orderCriterion)
     {
-        var keySelector = orderCriteria.KeySelector;
-        var direction = orderCriteria.Direction;
+        var keySelector = orderCriterion.KeySelector;
+        var direction = orderCriterion.Direction;
 
         if (keySelector.Body is UnaryExpression { Operand: MemberExpression unaryMemberExpression })
         {

@@ -30,9 +30,9 @@ public sealed class SingleInstanceLock : IDisposable
     public static SingleInstanceLock CreateForAppDirectory()
     {
         // Full path of the running application
-        string exePath = AppDomain.CurrentDomain.BaseDirectory;
+        string appDirectory = AppDomain.CurrentDomain.BaseDirectory;
 
-        string hash = ComputeHash(exePath);
+        string hash = ComputeHash(appDirectory);
 
         string mutexName = OperatingSystem.IsWindows()
             ? $@"Global\{hash}"

@@ -13,7 +13,7 @@ public interface IEggGraderService
     Task<List<EggGrader>> GetUpdatedSinceAsync(DateTime dateTime, string[]? includes = null, bool includeDeleted = false);
     Task<Guid> AddAsync(EggGrader eggGrader);
     Task<Guid> UpdateAsync(EggGrader eggGrader);
-    Task<Guid> SaveAsync(EggGrader customer);
+    Task<Guid> SaveAsync(EggGrader eggGrader);
     Task<bool> DeleteAsync(EggGrader eggGrader);
     Task LoadConsumableAsync(Guid eggGraderId, Guid eggGraderEquipmentId, StockLevelReference stockLevel);
 

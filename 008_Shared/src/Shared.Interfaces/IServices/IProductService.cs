@@ -175,7 +175,6 @@ public interface IProductService
             ProductTypeIds = [ProductType.RawEggId]
         };
 
-        var eggs = await GetAllAsync(productFilter, includes, false);
-        return eggs;
+        return await GetAllAsync(productFilter, includes, false);
     }
 }

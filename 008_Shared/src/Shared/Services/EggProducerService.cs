@@ -63,12 +63,12 @@ public class EggProducerService : IEggProducerService
         {
             List<Supplier> suppliers = await _supplierService.GetAllAsync(null, ["SupplierLayingHouses"]);
 
-            var externalSystems = suppliers
+            var supplierLayingHouses = suppliers
                 .SelectMany(s => s.SupplierLayingHouses ?? Enumerable.Empty<SupplierLayingHouse>(), (s, lh) => new { Supplier = s, LayingHouse = lh })
                 .Where(x => eggProducerCodeValidator.Validate(x.LayingHouse.EggProducerCode))
                 .ToList();
 
-            externalProducers = externalSystems.Select(x => new Shared.Common.Models.EggProducer
+            externalProducers = supplierLayingHouses.Select(x => new Shared.Common.Models.EggProducer
             {
                 Code = x.LayingHouse.EggProducerCode,
                 EggProducerTypeCode = EggProducerTypeCode.External,
@@ -91,12 +91,10 @@ public class EggProducerService : IEggProducerService
             allEggProducers = allEggProducers.Where(es => es.EggProductionSystem.Id == filter.EggProductionSystemId);
         }
 
-        List<Shared.Common.Models.EggProducer> eggProducers = allEggProducers
+        return allEggProducers
             .OrderBy(x => x.EggProducerTypeCode)
             .ThenBy(x => x.EggProductionSystem.Name)
             .ThenBy(x => x.SupplierName)
             .ToList();
-
-        return eggProducers;
     }
 }

@@ -21,8 +21,7 @@ public static class StringUtil
             }
         }
 
-        string result = sb.ToString();
-        return result;
+        return sb.ToString();
     }
 
     public static string RemoveWhitespace(string input, params char[] additionalCharsToRemove)

@@ -14,8 +14,8 @@ public static class TradeLotUtil
         int hashValue = (doy * year + (isExternal ? 1 : 0)) % 23;
 
         // Map hash value to a letter from 'A' to 'W'
-        char sp = (char)('A' + hashValue);
+        char letter = (char)('A' + hashValue);
         
-        return $"L{doy:000}{year}{sp}";
+        return $"L{doy:000}{year}{letter}";
     }
 }

@@ -168,12 +168,12 @@ namespace Shared.Util
             };
             var orders = await documentService.GetAllAsync(documentFilter, includes);
 
-            var delveriesDocumentFilter = new DocumentFilter
+            var deliveriesDocumentFilter = new DocumentFilter
             {
                 DocumentTypeId = DocumentType.EXId,
                 DocumentStatusIds = new List<Guid> { DocumentStatus.FinishedId }
             };
-            var deliveries = await documentService.GetAllAsync(delveriesDocumentFilter, includes);
+            var deliveries = await documentService.GetAllAsync(deliveriesDocumentFilter, includes);
 
             var orderLines = orders.SelectMany(d => d.DocumentLines.Select(l => new { Document = d, Line = l }))
                                     .Where(x => !eggProductionSystemId.HasValue || x.Line.Product.EggProductionSystemId == eggProductionSystemId);
