@@ -1,0 +1,13 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations;
+
+/// <inheritdoc />
+public partial class CreateProductionBatch : Migration
+{
+    public CreateProductionBatch()
+    {
+    }
+}
