@@ -16,7 +16,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 
 namespace Shared.Client.Wpf.ViewModels
@@ -316,11 +315,6 @@ namespace Shared.Client.Wpf.ViewModels
         {
             var version = Interlocked.Increment(ref _refreshVersion);
             var items = await GetItems();
-
-            if (version != Volatile.Read(ref _refreshVersion))
-            {
-                return;
-            }
 
             await _uiThreadHelper.RunOnUIThreadAsync(async () =>
             {
