@@ -165,12 +165,18 @@ namespace Shared.Client.Wpf.ViewModels
             var stockLevels = await _inventoryService.GetStockLevelsAsync(
                 new InventoryFilter { ProductTypeIds = [productType.Id!.Value] }, true, true);
 
-            foreach (var stockLevel in stockLevels)
+            var filteredStockLevels = stockLevels
+                .Where(sl => SelectedEggProductionSystem == null || sl.Lot?.EggProductionSystemId == SelectedEggProductionSystem.Id)
+                .Where(sl => SelectedEggProducer == null || sl.Lot?.EggProducerCode == SelectedEggProducer.Code)
+                .Where(sl => !SelectedLayDate.HasValue || sl.Lot?.LayDate == SelectedLayDate)
+                .ToList();
+
+            foreach (var filteredStockLevel in filteredStockLevels)
             {
-                stockLevel.Product.UOM = uoms.First(u => u.Id == stockLevel.Product.UOMId);
+                filteredStockLevel.Product.UOM = uoms.First(u => u.Id == filteredStockLevel.Product.UOMId);
             }
 
-            return [.. stockLevels.GroupBy(sl => new { ProductId = sl.Product.Id, LocationId = sl.Location.Id })
+            return [.. filteredStockLevels.GroupBy(sl => new { ProductId = sl.Product.Id, LocationId = sl.Location.Id })
                 .Select(g => new AggregatedStockLevel
                 {
                     Product = g.First().Product,
