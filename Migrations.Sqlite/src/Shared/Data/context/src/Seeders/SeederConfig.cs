@@ -86,9 +86,6 @@ public static class SeederConfig
         // 2. Brand must come before Category, Label, BrandInfo
         "Brands",
 
-        // 1. No foreign keys to anything
-        "ProductionRunOrderStatuses",
-        
         // Production Run tables (13)
         "ProductionRunExecutionData",
         "ProductionRunExecutions",
@@ -104,6 +101,9 @@ public static class SeederConfig
         "PatternSizingProfiles",
         "ProductTypes",
 
+        // 1. No foreign keys to anything
+        "ProductionRunOrderStatuses",
+
         // Production tables (4)
         "TimeStandardLines",
         "TimeStandards",
@@ -113,8 +113,8 @@ public static class SeederConfig
         // 7. Translations can be seeded anytime
         "Translations",
         "TranslationCategories",
-        "InventoryHeaders",
-        "InventoryLines"
+        "InventoryLines",
+        "InventoryHeaders"
     ];
 
     public static readonly Dictionary<string, int> SkipTable = new()
