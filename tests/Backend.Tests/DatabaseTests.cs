@@ -109,6 +109,7 @@ public class DatabaseTests(AppFixture app)
                 db.Database.ExecuteSqlRaw("PRAGMA foreign_keys = OFF");
                 Insert(db, "HandlingUnits", ("HandlingUnitIdentifier", "P1"));
                 Insert(db, "HandlingUnits", ("HandlingUnitIdentifier", "P1"));
+                Insert(db, "PackagingMaterialAllocations", ("Quantity", 2m));
 
                 migrator.Migrate(ids.Last(id => string.CompareOrdinal(id, "20260326172058") < 0));
                 decimal[] factors = [3, 0.5m, 2.5m, 0.4m, 0];
@@ -122,6 +123,7 @@ public class DatabaseTests(AppFixture app)
 
                 Assert.Equal(factors.Order(), db.DocumentLines.Select(l => new { l.UOMToMainNumerator, l.UOMToMainDenominator }).AsEnumerable().Select(l => (decimal)l.UOMToMainNumerator / l.UOMToMainDenominator).Order());
                 Assert.Equal(factors.Order(), db.DocumentLineAllocations.Select(a => new { a.UOMToMainNumerator, a.UOMToMainDenominator }).AsEnumerable().Select(a => (decimal)a.UOMToMainNumerator / a.UOMToMainDenominator).Order());
+                Assert.Equal(1m, db.PackagingMaterialAllocations.Select(a => a.UOMToMainFactor).Single());
                 Assert.Equal(1L, Query(db, "SELECT COUNT(*) FROM HandlingUnits WHERE HandlingUnitIdentifier = 'P1' AND IsDeleted = 0").Single()[0]);
             }
             finally

@@ -109,29 +109,32 @@ namespace Migrations.SqlServer.Data.Migrations
                 principalTable: "UOM",
                 principalColumn: "Id");
 
-            migrationBuilder.Sql(@"
-                UPDATE DocumentLineAllocations
+            foreach (var table in new[] { "DocumentLineAllocations", "PackagingMaterialAllocations" })
+            {
+                migrationBuilder.Sql($@"
+                UPDATE {table}
                 SET
                     MainUOMId = (
                         SELECT p.UOMId
                         FROM Products AS p
-                        WHERE p.Id = DocumentLineAllocations.ProductId
+                        WHERE p.Id = {table}.ProductId
                     ),
                     MainUOMQuantity = Quantity * UOMFactor / COALESCE((
                         SELECT u.Factor
                         FROM Products AS p
                         JOIN UOM AS u
                           ON u.Id = p.UOMId
-                        WHERE p.Id = DocumentLineAllocations.ProductId
+                        WHERE p.Id = {table}.ProductId
                     ), 1),
                     UOMToMainFactor = COALESCE((
                         SELECT pu.ToBaseFactor
                         FROM ProductUoms AS pu
                         WHERE pu.IsDeleted = 0
-                        AND pu.ProductId = DocumentLineAllocations.ProductId
-                        AND pu.UOMId = DocumentLineAllocations.UOMId
+                        AND pu.ProductId = {table}.ProductId
+                        AND pu.UOMId = {table}.UOMId
                     ), 1)
-            ");
+                ");
+            }
         }
 
         /// <inheritdoc />
