@@ -31,7 +31,7 @@ public class DBSequenceCounterService(AppDbContext dbContext, IRepository<Sequen
         var hash = SequenceCounterUtil.HashScopeKey(SequenceCounterUtil.BuildScopeKey(scopeType, date, locationId, seriesId, gs1Prefix, extensionDigit));
         var counter = _dbContext.Set<SequenceCounter>().Where(c => c.ScopeKeyHash == hash && !c.IsDeleted);
 
-        using var transaction = _dbContext.Database.CurrentTransaction == null ? await _dbContext.Database.BeginTransactionAsync() : null;
+        using var transaction = _dbContext.Database.CurrentTransaction == null ? await _dbContext.Database.BeginTransactionAsync(System.Data.IsolationLevel.Serializable) : null;
         var moved = await counter.ExecuteUpdateAsync(s => s
             .SetProperty(c => c.NextNumber, c => c.NextNumber + 1)
             .SetProperty(c => c.ConcurrencyVersion, c => c.ConcurrencyVersion + 1)
