@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.SqlServer.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260127103936_AddEggGraderIdToLocation")]
     public partial class AddEggGraderIdToLocation : Migration
     {
     }

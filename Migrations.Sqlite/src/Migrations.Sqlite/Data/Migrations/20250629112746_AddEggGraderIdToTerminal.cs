@@ -8,8 +8,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(AppDbContext))]
-[Migration("20250707110258_AddEggGraderIdToTerminal")]
 public partial class AddEggGraderIdToTerminal : Migration
 {
 

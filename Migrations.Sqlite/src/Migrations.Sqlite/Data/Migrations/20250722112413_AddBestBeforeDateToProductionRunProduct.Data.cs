@@ -8,7 +8,5 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250722112413_AddBestBeforeDateToProductionRunProduct")]
     public partial class AddBestBeforeDateToProductionRunProduct : Migration { }
 }

@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250801110900_BackfillDocumentStatusChanges")]
     public partial class BackfillDocumentStatusChanges : Migration
     {
     }

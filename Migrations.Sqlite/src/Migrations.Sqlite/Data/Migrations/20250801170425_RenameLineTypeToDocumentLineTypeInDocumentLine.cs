@@ -8,8 +8,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250801170425_RenameLineTypeToDocumentLineTypeInDocumentLine")]
     public partial class RenameLineTypeToDocumentLineTypeInDocumentLine : Migration
     {
     }

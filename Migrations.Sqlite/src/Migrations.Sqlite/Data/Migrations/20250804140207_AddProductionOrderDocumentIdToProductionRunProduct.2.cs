@@ -10,8 +10,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250804140207_AddProductionOrderDocumentIdToProductionRunProduct")]
     public partial class AddProductionOrderDocumentIdToProductionRunProduct : Migration
     {
     }

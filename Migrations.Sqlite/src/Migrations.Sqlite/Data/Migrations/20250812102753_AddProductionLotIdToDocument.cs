@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250812102753_AddProductionLotIdToDocument")]
     public partial class AddProductionLotIdToDocument : Migration
     {
     }

@@ -8,8 +8,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250821150649_AddLotSequenceNumberToProductionRun")]
     public partial class AddLotSequenceNumberToProductionRun : Migration
     {
     }

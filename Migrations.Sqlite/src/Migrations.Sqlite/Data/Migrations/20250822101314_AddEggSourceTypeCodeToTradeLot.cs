@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250822101314_AddEggSourceTypeCodeToTradeLot")]
     /// <inheritdoc />
     public partial class AddEggSourceTypeCodeToTradeLot : Migration
     {

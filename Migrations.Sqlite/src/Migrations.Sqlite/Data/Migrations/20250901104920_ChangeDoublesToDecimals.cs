@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250901104920_ChangeDoublesToDecimals")]
     public partial class ChangeDoublesToDecimals : Migration
     {
     }

@@ -9,8 +9,6 @@ namespace Migrations.Sqlite.Data.Migrations
 
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250905145940_AddMissingProductionBatchIdIndexes")]
     public partial class AddMissingProductionBatchIdIndexes : Migration
     {
     }

@@ -8,8 +8,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250911102641_RemoveProductionBatchIdFromDocumentLine")]
     public partial class RemoveProductionBatchIdFromDocumentLine : Migration
     {
     }

@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250912044820_InsertOPConfirmedIntoDocumentTypeDocumentStatusMapping")]
     partial class InsertOPConfirmedIntoDocumentTypeDocumentStatusMapping
     {
     }

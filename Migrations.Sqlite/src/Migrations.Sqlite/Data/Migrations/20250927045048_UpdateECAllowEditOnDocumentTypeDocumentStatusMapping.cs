@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250901161353_UpdateECAllowEditOnDocumentTypeDocumentStatusMapping")]
     public partial class UpdateECAllowEditOnDocumentTypeDocumentStatusMapping : Migration
     {
     }

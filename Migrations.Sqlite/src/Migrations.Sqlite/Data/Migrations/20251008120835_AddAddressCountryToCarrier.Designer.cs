@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251008120835_AddAddressCountryToCarrier")]
     public partial class AddAddressCountryToCarrier : Migration
     {
     }

@@ -6,8 +6,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251022082848_AddPackSpecIdToHandlingUnit")]
     public partial class AddPackSpecIdToHandlingUnit : Migration
     {
     }

@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251104103206_AddLotTypeIdToProductType")]
     public partial class AddLotTypeIdToProductType : Migration
     {
     }

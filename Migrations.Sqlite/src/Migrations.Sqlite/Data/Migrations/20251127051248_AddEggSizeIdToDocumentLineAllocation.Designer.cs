@@ -8,8 +8,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251127051248_AddEggSizeIdToDocumentLineAllocation")]
     public partial class AddEggSizeIdToDocumentLineAllocation : Migration
     {
     }

@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations;
 
-[DbContext(typeof(AppDbContext))]
-[Migration("20251203134017_AddUOMIdToProductPackaging")]
 public partial class AddUOMIdToProductPackaging : Migration
 {
 }

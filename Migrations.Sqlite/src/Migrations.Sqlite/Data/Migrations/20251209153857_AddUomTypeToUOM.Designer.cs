@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace     Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251209153857_AddUomTypeToUOM")]
     public partial class AddUomTypeToUOM : Migration
     {
     }

@@ -5,8 +5,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251217104440_AddNextProductPackagingIdToProductionRunProduct")]
     public partial class AddNextProductPackagingIdToProductionRunProduct : Migration
     {
     }

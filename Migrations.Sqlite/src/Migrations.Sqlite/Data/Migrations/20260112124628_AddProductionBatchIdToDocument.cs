@@ -6,8 +6,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260112124628_AddProductionBatchIdToDocument")]
     public partial class AddProductionBatchIdToDocument : Migration
     {
     }

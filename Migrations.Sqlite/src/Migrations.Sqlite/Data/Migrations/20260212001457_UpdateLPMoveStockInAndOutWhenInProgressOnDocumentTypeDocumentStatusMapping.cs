@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Infrastructure;
 
 namespace Migrations.Sqlite.Data.Migrations;
 
-[DbContext(typeof(AppDbContext))]
-[Migration("20260212001457_UpdateLPMoveStockInAndOutWhenInProgressOnDocumentTypeDocumentStatusMapping")]
 public partial class UpdateLPMoveStockInAndOutWhenInProgressOnDocumentTypeDocumentStatusMapping : Migration
 {
 }

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Infrastructure;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(global::Shared.Data.DbContexts.AppDbContext))]
-    [global::Microsoft.EntityFrameworkCore.Migrations.Migration("20250812122555_AddPackingCenterLocationIdToLot")]
     public partial class AddPackingCenterLocationIdToLot : global::Microsoft.EntityFrameworkCore.Migrations.Migration
     {
     }

@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251001162518_RenameCustomerShippingAddressToCustomerAddress")]
     public partial class RenameCustomerShippingAddressToCustomerAddress : Migration
     {
     }

@@ -5,8 +5,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Microsoft.EntityFrameworkCore.Migrations.Migration("20250903172347_RenameEggSourceTypeCodeToEggProducerTypeCode")]
     public partial class RenameEggSourceTypeCodeToEggProducerTypeCode : Microsoft.EntityFrameworkCore.Migrations.Migration
     {
     }

@@ -9,8 +9,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250904140946_AddSeriesIdAndPackingCenterLocationIdToLotSequenceCounter")]
     public partial class AddSeriesIdAndPackingCenterLocationIdToLotSequenceCounter : Migration
     {
     }

@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251127064726_AddBOMIdToDocumentLine")]
     public partial class AddBOMIdToDocumentLine : Migration
     {
     }

@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260223142924_AddUseInCollectionToProductUom")]
     public partial class AddUseInCollectionToProductUom : Migration
     {
     }

@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations;
 
-[DbContext(typeof(AppDbContext))]
-[Migration("20260127104913_AddEggGraderZoneNumToLocation")]
 public partial class AddEggGraderZoneNumToLocation : Migration
 {
 }

@@ -6,8 +6,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250704090618_AddProductPackagingIdToProductionRunProduct")]
     public partial class AddProductPackagingIdToProductionRunProduct : Migration
     {
     }

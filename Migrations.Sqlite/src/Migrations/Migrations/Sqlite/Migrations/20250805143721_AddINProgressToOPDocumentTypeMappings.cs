@@ -8,8 +8,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250805143721_AddINProgressToOPDocumentTypeMappings")]
     public partial class AddINProgressToOPDocumentTypeMappings : Migration
     {
     }

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
-    [Migration("20250707114516_AddComponentLocationIdAndFinishedProductLocationIdToTerminal")]
     public partial class AddComponentLocationIdAndFinishedProductLocationIdToTerminal : Migration
     {
     }

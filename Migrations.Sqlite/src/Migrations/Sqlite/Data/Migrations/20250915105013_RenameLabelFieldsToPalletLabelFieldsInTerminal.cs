@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250915105013_RenameLabelFieldsToPalletLabelFieldsInTerminal")]
     public partial class RenameLabelFieldsToPalletLabelFieldsInTerminal : Migration
     {
     }

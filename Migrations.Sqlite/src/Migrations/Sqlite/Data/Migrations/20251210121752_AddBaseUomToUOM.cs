@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251210121752_AddBaseUomToUOM")]
     public partial class AddBaseUomToUOM : Migration
     {
     }

@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250717154721_UpdateProductionRunSupplyStatusIdInProductionRunSupply")]
     public partial class UpdateProductionRunSupplyStatusIdInProductionRunSupply : Migration
     {
     }

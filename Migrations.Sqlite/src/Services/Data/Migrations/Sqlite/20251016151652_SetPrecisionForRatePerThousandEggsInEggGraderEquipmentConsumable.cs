@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251016151652_SetPrecisionForRatePerThousandEggsInEggGraderEquipmentConsumable")]
     public partial class SetPrecisionForRatePerThousandEggsInEggGraderEquipmentConsumable : Migration
     {
     }

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Sqlite.Data.Migrations;
 
-[DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
-[Migration("20251009161957_AddDefaultPurchaseUOMIdAndDefaultSalesUOMIdToProduct")]
 public partial class AddDefaultPurchaseUOMIdAndDefaultSalesUOMIdToProduct : Migration
 {
 }

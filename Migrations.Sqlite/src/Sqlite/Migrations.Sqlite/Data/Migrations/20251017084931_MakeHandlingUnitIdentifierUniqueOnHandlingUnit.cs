@@ -10,8 +10,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(AppDbContext))]
-[Migration("20251017084931_MakeHandlingUnitIdentifierUniqueOnHandlingUnit")]
 public partial class MakeHandlingUnitIdentifierUniqueOnHandlingUnit : Migration
 {
 }

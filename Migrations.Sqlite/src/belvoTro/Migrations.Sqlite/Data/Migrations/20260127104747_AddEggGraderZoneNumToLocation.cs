@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260127104747_AddEggGraderZoneNumToLocation")]
     public partial class AddEggGraderZoneNumToLocation : Migration
     {
     }

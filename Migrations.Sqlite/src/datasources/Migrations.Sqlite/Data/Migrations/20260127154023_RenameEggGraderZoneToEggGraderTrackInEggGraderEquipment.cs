@@ -6,8 +6,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations;
 
-[DbContext(typeof(AppDbContext))]
-[Migration("20260127154023_RenameEggGraderZoneToEggGraderTrackInEggGraderEquipment")]
 public partial class RenameEggGraderZoneToEggGraderTrackInEggGraderEquipment : Migration
 {
 }

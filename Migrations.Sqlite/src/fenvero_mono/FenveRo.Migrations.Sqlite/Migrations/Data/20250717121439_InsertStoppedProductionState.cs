@@ -7,7 +7,5 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250717121439_InsertStoppedProductionState")]
     public partial class InsertStoppedProductionState : Migration { }
 }

@@ -8,8 +8,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.SqlServer.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251107112453_BackfillCodeInDriver")]
     public partial class BackfillCodeInDriver : Migration
     {
     }

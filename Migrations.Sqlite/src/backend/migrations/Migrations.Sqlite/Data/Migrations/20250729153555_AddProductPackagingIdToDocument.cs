@@ -8,8 +8,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20250729153555_AddProductPackagingIdToDocument")]
     public partial class AddProductPackagingIdToDocument : Migration
     {
     }

@@ -8,8 +8,6 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260127154613_RenameEggGraderZoneNumToEggGraderTrackNumInLocation")]
     public partial class RenameEggGraderZoneNumToEggGraderTrackNumInLocation : Migration
     {
     }

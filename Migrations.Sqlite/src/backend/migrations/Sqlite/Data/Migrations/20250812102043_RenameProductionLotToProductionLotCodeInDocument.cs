@@ -3,8 +3,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Sqlite.Data.Migrations;
 
-[DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
-[Migration("20250812102043_RenameProductionLotToProductionLotCodeInDocument")]
 public partial class RenameProductionLotToProductionLotCodeInDocument : Migration
 {
 

@@ -7,7 +7,5 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(AppDbContext))]
-[Migration("20251020104659_AddDestinationLocationIdAndDateToSequenceCounter")]
 public partial class AddDestinationLocationIdAndDateToSequenceCounter : Migration {
 }

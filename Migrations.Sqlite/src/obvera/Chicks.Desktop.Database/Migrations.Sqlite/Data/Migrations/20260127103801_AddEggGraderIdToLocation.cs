@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(Shared.Data.DbContexts.AppDbContext))]
-    [Migration("20260127103801_AddEggGraderIdToLocation")]
     /// <inheritdoc />
     public partial class AddEggGraderIdToLocation : Migration
     {

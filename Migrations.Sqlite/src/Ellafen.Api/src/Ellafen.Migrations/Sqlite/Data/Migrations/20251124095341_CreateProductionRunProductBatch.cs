@@ -7,8 +7,6 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20251124095341_CreateProductionRunProductBatch")]
     public partial class CreateProductionRunProductBatch : Migration
     {
     }

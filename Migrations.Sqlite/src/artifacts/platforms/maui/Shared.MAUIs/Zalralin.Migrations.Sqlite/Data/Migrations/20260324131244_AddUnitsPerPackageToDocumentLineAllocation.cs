@@ -7,8 +7,6 @@ namespace Migrations.Sqlite.Data.Migrations
     using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
     using Shared.Data.DbContexts;
 
-    [DbContext(typeof(AppDbContext))]
-    [Migration("20260324131244_AddUnitsPerPackageToDocumentLineAllocation")]
     public partial class AddUnitsPerPackageToDocumentLineAllocation : Migration
     {
     }
